@@ -1,0 +1,10 @@
+using System; 
+using UnityEngine; 
+using Boo.Lang.Runtime; 
+[Serializable] public partial class store_database : MonoBehaviour {
+    /// <summary>
+    /// Main is empty, so this component runs nothing when attached.
+    /// </summary>
+    public virtual void Main() {
+    }
+}
