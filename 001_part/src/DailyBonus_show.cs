@@ -55,10 +55,10 @@ public class DailyBonus_show : MonoBehaviour
 	
 	public virtual void  ShowDailyBonus()
 	{
-		// The bonus is only granted if this save file exists.
+		// The bonus is only granted to a returning player: one with this save file or a newer save key.
 		string key = ("6j7q38j1v4bh3")+Stuff.filename;
 		
-		if (EasySave.fileExists(key))
+		if (EasySave.fileExists(key) || PlayerPrefs.HasKey("data_ES") || PlayerPrefs.HasKey("backupData"))
 		{
 			Stuff.is_new_day = true;
 			this.transform.localPosition = new UnityEngine.Vector3(0, 0, -20);

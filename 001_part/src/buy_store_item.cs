@@ -34,7 +34,7 @@ public class buy_store_item : MonoBehaviour
 		}
 		if (!store_item_title)
 		{
-			object titleComponent = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Label_title").GetComponent(typeof(UILabel));
+			object titleComponent = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel));
 			store_item_title = titleComponent as UILabel;
 		}
 		if (!database_store)

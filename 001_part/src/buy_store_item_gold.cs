@@ -40,7 +40,7 @@ public class buy_store_item_gold : MonoBehaviour
 		}
 		if (!store_item_title)
 		{
-			store_item_title = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Label_title").GetComponent(typeof(UILabel)) as UILabel);
+			store_item_title = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel);
 		}
 		if (!database_store)
 		{

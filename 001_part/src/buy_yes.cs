@@ -26,7 +26,7 @@ public class buy_yes : MonoBehaviour
 		}
 		if (!store_item_title)
 		{
-			store_item_title = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Label_title").GetComponent(typeof(UILabel)) as UILabel);
+			store_item_title = (GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel);
 		}
 		if (!database_store)
 		{

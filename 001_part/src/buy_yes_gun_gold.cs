@@ -30,7 +30,7 @@ public class buy_yes_gun_gold : MonoBehaviour
 		}
 		if (!(bool) store_item_title)
 		{
-			store_item_title = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Label_title").GetComponent(typeof(UILabel)) as UILabel;
+			store_item_title = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
 		}
 		if (!(bool) database_store)
 		{

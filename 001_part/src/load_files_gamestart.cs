@@ -83,9 +83,9 @@ public class load_files_gamestart : MonoBehaviour {
 				if (EasySave.fileExists("0l7q38j1v4bh3" + Stuff.filename)) Stuff.location_00_missions = EasySave.loadStringArray("0l7q38j1v4bh3" + Stuff.filename);
 					else if (EasySave.fileExists("0k7q38j1v4bh3" + Stuff.filename)){ //if we have old update the saves
 						Stuff.location_00_missions = EasySave.loadStringArray("0k7q38j1v4bh3" + Stuff.filename);
-						// Upgrades an old record by setting indices 50 to 69 to "locked". The
-						// loaded array must already have at least 70 entries or this throws. The
-						// bounds (30+40) here and 70 at location 03 are the same value.
+						System.Array.Resize(ref Stuff.location_00_missions, 70);
+						// Upgrades an old record of 50 missions to 70 by setting indices 50 to 69
+						// to "locked". The bounds (30+40) here and 70 at location 03 are the same value.
 						for (int i = 50; i < (30+40); i++){
 							Stuff.location_00_missions[i] = "locked";
 						}
@@ -98,6 +98,7 @@ public class load_files_gamestart : MonoBehaviour {
 				if (EasySave.fileExists("1l7q38j1v4bh3" + Stuff.filename)) Stuff.location_01_missions = EasySave.loadStringArray("1l7q38j1v4bh3" + Stuff.filename);
 					else if (EasySave.fileExists("1k7q38j1v4bh3" + Stuff.filename)){ //if we have old update the saves
 						Stuff.location_01_missions = EasySave.loadStringArray("1k7q38j1v4bh3" + Stuff.filename);
+						System.Array.Resize(ref Stuff.location_01_missions, 70);
 						for (int i = 50; i < (30+40); i++){
 							Stuff.location_01_missions[i] = "locked";
 						}
@@ -108,6 +109,7 @@ public class load_files_gamestart : MonoBehaviour {
 				if (EasySave.fileExists("2l7q38j1v4bh3" + Stuff.filename)) Stuff.location_02_missions = EasySave.loadStringArray("2l7q38j1v4bh3" + Stuff.filename);
 					else if (EasySave.fileExists("2k7q38j1v4bh3" + Stuff.filename)){ //if we have old update the saves
 						Stuff.location_02_missions = EasySave.loadStringArray("2k7q38j1v4bh3" + Stuff.filename);
+						System.Array.Resize(ref Stuff.location_02_missions, 70);
 						for (int i = 50; i < (30+40); i++){
 							Stuff.location_02_missions[i] = "locked";
 						}
@@ -118,6 +120,7 @@ public class load_files_gamestart : MonoBehaviour {
 				if (EasySave.fileExists("3l7q38j1v4bh3" + Stuff.filename)) Stuff.location_03_missions = EasySave.loadStringArray("3l7q38j1v4bh3" + Stuff.filename);
 					else if (EasySave.fileExists("3k7q38j1v4bh3" + Stuff.filename)){ //if we have old update the saves
 						Stuff.location_03_missions = EasySave.loadStringArray("3k7q38j1v4bh3" + Stuff.filename);
+						System.Array.Resize(ref Stuff.location_03_missions, 70);
 						for (int i = 50; i < 70; i++){
 							Stuff.location_03_missions[i] = "locked";
 						}
@@ -128,6 +131,7 @@ public class load_files_gamestart : MonoBehaviour {
 				if (EasySave.fileExists("4l7q38j1v4bh3" + Stuff.filename)) Stuff.location_04_missions = EasySave.loadStringArray("4l7q38j1v4bh3" + Stuff.filename);
 					else if (EasySave.fileExists("4k7q38j1v4bh3" + Stuff.filename)){ //if we have old update the saves
 						Stuff.location_04_missions = EasySave.loadStringArray("4k7q38j1v4bh3" + Stuff.filename);
+						System.Array.Resize(ref Stuff.location_04_missions, 70);
 						for (int i = 50; i < (30+40); i++){
 							Stuff.location_04_missions[i] = "locked";
 						}

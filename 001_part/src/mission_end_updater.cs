@@ -279,7 +279,7 @@ public class mission_end_updater : MonoBehaviour
 		{
 			if (Stuff.mission_complete && !Stuff.mission_failed)
 			{
-				string location = Stuff.location;
+				location = Stuff.location;
 				switch (location)
 				{
 				case "airbase":
@@ -537,7 +537,7 @@ public class mission_end_updater : MonoBehaviour
 			}
 			else if (!Stuff.mission_complete && Stuff.mission_failed && Stuff.loaded_mission != 1000)
 			{
-				string location = Stuff.location;
+				location = Stuff.location;
 				switch (location)
 				{
 				case "airbase":

@@ -1,7 +1,7 @@
 using System; 
 using UnityEngine; 
 using Boo.Lang.Runtime; 
-[Serializable] public partial class store_database : MonoBehaviour {
+public partial class store_database : MonoBehaviour {
     /// <summary>
     /// Main is empty, so this component runs nothing when attached.
     /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
-[Serializable]
-public class store_database_backup : MonoBehaviour
+public partial class store_database_backup : MonoBehaviour
 {
 
 	public virtual void Main()

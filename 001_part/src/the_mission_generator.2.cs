@@ -743,6 +743,7 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour {
                     time_to_next_wave_mission[boss_location] = 16;
                     break;
             }
+            global::Stuff.boss_prefab = boss_prefab;
         }
     }
 }

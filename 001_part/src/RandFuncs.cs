@@ -1,0 +1,19 @@
+/// <summary>
+/// Random helpers.
+/// </summary>
+public static class RandFuncs
+{
+	/// <summary>
+	/// Shuffles the array in place (Fisher-Yates).
+	/// </summary>
+	public static void Shuffle(int[] array)
+	{
+		for (int i = array.Length - 1; i > 0; i--)
+		{
+			int j = UnityEngine.Random.Range(0, i + 1);
+			int temp = array[i];
+			array[i] = array[j];
+			array[j] = temp;
+		}
+	}
+}
