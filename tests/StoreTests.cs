@@ -173,8 +173,6 @@ public class StoreTests : Scene
 		var yes = Add<buy_yes_gun>("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation/button_buy_yes");
 		yes.buy_screen = buy.buy_screen;
 		yes.gameObject.AddComponent<store_save_transactions>();
-		var no = Add<buy_no>("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation/button_buy_no");
-		no.buy_screen = buy.buy_screen;
 		Engine.Frame();
 
 		buy.SendMessage("OnClick");
@@ -203,7 +201,9 @@ public class StoreTests : Scene
 		yes.SendMessage("OnClick");
 		Assert.Equal((500 + 1283) * 9, Stuff.mg_bin_array[4]);
 		Assert.Equal("", Stuff.weapon_store_stock[3]);
-		no.SendMessage("OnClick");
+		// The "not enough" dialog closes through its okay button.
+		buy.button_okay.AddComponent<buy_no>().buy_screen = buy.buy_screen;
+		buy.button_okay.SendMessage("OnClick");
 		Assert.False(buy.buy_screen.activeSelf);
 
 		var relabel = Add<buy_yes>("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation_old/yes");

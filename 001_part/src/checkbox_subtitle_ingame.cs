@@ -8,14 +8,14 @@ public class checkbox_subtitle_ingame : MonoBehaviour
 	public Transform sprite_on;
 	public virtual void  Start()
 	{
-		// Also shows subtitles when mg_player_array[12] is 0. An explicit subtitle_INT of 0 still
-		// turns them off, because the check below runs after this one.
+		// Also shows subtitles when mg_player_array[12] is 0 (the first mission), whatever subtitle_INT
+		// says.
 		if (Stuff.subtitle_INT == 1 || Stuff.mg_player_array[12] == 0)
 		{
 			Stuff.subtitles_on = true;
 			sprite_on.localScale = new Vector2((float) 40, (float) 40);
 		}
-		if (Stuff.subtitle_INT == 0)
+		else if (Stuff.subtitle_INT == 0)
 		{
 			Stuff.subtitles_on = false;
 			sprite_on.localScale = new Vector2((float) 0, (float) 0);

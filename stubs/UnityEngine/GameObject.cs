@@ -82,7 +82,7 @@ namespace UnityEngine
 		public void SendMessage(string method, object value, SendMessageOptions options)
 		{
 			bool received = false;
-			foreach (var c in components.ToArray()) received |= Engine.Call(c, method, value);
+			if (activeInHierarchy) foreach (var c in components.ToArray()) received |= Engine.Call(c, method, value);
 			if (!received && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + method + " has no receiver!");
 		}
 		public void SendMessageUpwards(string method, object value, SendMessageOptions options)

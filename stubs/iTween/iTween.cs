@@ -3,6 +3,7 @@
 // MoveTo adds an iTween component to the object; each Update it advances by Time.deltaTime (after
 // "delay"), over "time" seconds, with "easetype", turning toward the point "lookahead" further on
 // when "orienttopath" is set; at the end it removes itself and sends "oncomplete" to its object.
+// An object with a Rigidbody is moved through the body, so its velocity follows the move (zero at the end).
 using System;
 using System.Collections;
 using UnityEngine;
@@ -69,7 +70,10 @@ public class iTween : MonoBehaviour
 		if (elapsed < delay) return;
 		float t = time > 0 ? Mathf.Clamp01((elapsed - delay) / time) : 1f;
 		float eased = easeType == EaseType.easeInOutSine ? -0.5f * ((float)Math.Cos(Math.PI * t) - 1f) : t;
+		Vector3 from = transform.position;
 		transform.position = PointOnPath(path, eased);
+		Rigidbody body = rigidbody;
+		if (body != null) body.velocity = t >= 1f || Time.deltaTime <= 0f ? Vector3.zero : (transform.position - from) / Time.deltaTime;
 		if (orientToPath)
 		{
 			Vector3 ahead = PointOnPath(path, Mathf.Min(1f, eased + lookAhead));
