@@ -7,7 +7,6 @@ using Xunit;
 public class MissionPlayTests : Scene
 {
 	const string Anchor = "NGUI_root/Camera/Anchor/";
-	static MissionPlayTests() { Console.SetError(Console.Out); }
 	const string CamNode = "Player/controlfreakA/controlfreakB/Weapon Camera/cam_animnode";
 
 	// A prefab placed under Resources, with the given components.

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The player's health on the "Player" object. level_INIT sets Missile_Attack for a revive, runs
-/// the missile strike, then clears it and puts health back to maxHealth.
+/// The player's health on the "Player" object. A revive sets Missile_Attack; level_INIT then runs
+/// the missile strike, clears it and puts health back to maxHealth.
 /// </summary>
 [Serializable]
 public class PlayerHealth : MonoBehaviour

@@ -27,6 +27,7 @@ namespace UnityEngine
 			Resources.assets.Clear();
 			Input.keysDown.Clear();
 			Application.loadedLevelName = "";
+			Application.internetReachability = NetworkReachability.NotReachable;
 		}
 
 		internal static IEnumerable<GameObject> AllObjects()
