@@ -147,7 +147,8 @@ public class MissionEndTests : Scene
 			Stuff.cash_reward = 500;
 			Results<mission_end_share>();
 			Engine.Frame();
-			Assert.True(Shown("offline_button") == false && Shown("share_button") && Shown("next_button"));
+			Assert.False(Shown("offline_button"));
+			Assert.True(Shown("share_button") && Shown("next_button"));
 
 			Stuff.share_screenshot_missionend = true;
 			Engine.Frame();
