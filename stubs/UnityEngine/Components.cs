@@ -47,7 +47,6 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-		public Texture mainTexture;
 		public void SetColor(string property, Color color) { colors[property] = color; }
 		public Color GetColor(string property) { return colors.TryGetValue(property, out var c) ? c : default(Color); }
 	}

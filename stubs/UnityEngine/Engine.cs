@@ -16,7 +16,7 @@ namespace UnityEngine
 		static readonly List<(MonoBehaviour owner, string method, float time, float repeat)> invokes = new List<(MonoBehaviour, string, float, float)>();
 		static readonly List<(Object obj, float time)> destroys = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-		public static int frameCount;
+		static int frameCount;
 
 		// Clears the scene, timers and host-placed resources: a fresh start for a test.
 		public static void Reset()
@@ -118,20 +118,14 @@ namespace UnityEngine
 		internal static bool Call(Component c, string name, object value) { return c is MonoBehaviour && Send(c, name, value); }
 
 		internal static void AddInvoke(MonoBehaviour b, string method, float time, float repeat) { invokes.Add((b, method, Time.time + time, repeat)); }
-		internal static void CancelInvoke(MonoBehaviour b, string method) { invokes.RemoveAll(i => i.owner == b && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour b, string method) { return invokes.Any(i => i.owner == b && i.method == method); }
 
 		internal static Coroutine StartCoroutine(MonoBehaviour b, IEnumerator routine)
 		{
-			var co = new Coroutine { routine = routine, owner = b, method = routine?.GetType().Name };
+			var co = new Coroutine { routine = routine, owner = b };
 			if (routine == null) { co.done = true; return co; }
 			coroutines.Add(co);
 			Step(co);
 			return co;
-		}
-		internal static void StopCoroutines(MonoBehaviour b, string method)
-		{
-			foreach (var co in coroutines) if (co.owner == b && (method == null || co.method.Contains("<" + method + ">"))) co.done = true;
 		}
 
 		static void Step(Coroutine co)

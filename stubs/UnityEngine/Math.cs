@@ -73,18 +73,6 @@ namespace UnityEngine
 			float pitch = -(float)Math.Asin(Mathf.Clamp(f.y, -1f, 1f)) * Mathf.Rad2Deg;
 			return Euler(pitch, yaw, 0f);
 		}
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				Vector3 f = this * Vector3.forward;
-				float pitch = -(float)Math.Asin(Mathf.Clamp(f.y, -1f, 1f)) * Mathf.Rad2Deg;
-				float yaw = (float)Math.Atan2(f.x, f.z) * Mathf.Rad2Deg;
-				Vector3 up = Inverse(Euler(pitch, yaw, 0f)) * (this * new Vector3(0f, 1f, 0f));
-				float roll = (float)Math.Atan2(-up.x, up.y) * Mathf.Rad2Deg;
-				return new Vector3(Mathf.Repeat(pitch, 360f), Mathf.Repeat(yaw, 360f), Mathf.Repeat(roll, 360f));
-			}
-		}
 	}
 
 	public struct Color
@@ -117,7 +105,6 @@ namespace UnityEngine
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0f, 1f); }
-		public static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
 	}
 
 	public static class Random

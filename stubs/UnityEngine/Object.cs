@@ -52,7 +52,6 @@ namespace UnityEngine
 			if (obj == null) return;
 			Engine.ScheduleDestroy(obj, Time.time + t);
 		}
-		public static void DestroyImmediate(Object obj) { if (obj != null) obj.DestroyNow(); }
 
 		internal virtual void DestroyNow() { destroyed = true; }
 

@@ -72,8 +72,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return Values.TryGetValue(key, out var v) && int.TryParse(v, out int i) ? i : defaultValue; }
 		public static void SetInt(string key, int value) { Set(key, value.ToString()); }
-		public static string GetString(string key) { return Values.TryGetValue(key, out var v) ? v : ""; }
-		public static void SetString(string key, string value) { Set(key, value); }
 		public static void DeleteAll() { Values.Clear(); File.Delete(file); }
 	}
 
@@ -95,7 +93,6 @@ namespace UnityEngine
 		}
 
 		public static Object Load(string path) { return assets.TryGetValue(path, out var o) ? o : null; }
-		public static Object Load(string path, Type type) { var o = Load(path); return type.IsInstanceOfType(o) ? o : null; }
 	}
 
 	public enum KeyCode { Escape = 27 }
