@@ -46,7 +46,7 @@ public class DailyTests : Scene
 
 		// The game restarts the same day: the order comes back from the save and is reused.
 		MasterSave_ES.Save();
-		typeof(Stuff).TypeInitializer.Invoke(null, null);
+		ResetGlobals();
 		MasterLoad_ES.Load();
 		Application.LoadLevel("war_map");
 		var again = Generator();

@@ -72,7 +72,7 @@ public class MissionEndTests : Scene
 			Assert.Equal(Stuff.mg_bin_array, EasySave.loadIntArray("data_ES_mg_bin_array"));
 
 			// Failed regular mission in the airbase: half of (110 + 30) = 70, +10% = 77; 75% of (40 + 50 + 9) = 74; no gold, no factors.
-			ResetStuff();
+			ResetGlobals();
 			Stuff.player_level = 6;
 			Stuff.mission_level = 5;
 			Stuff.mission_failed = true;
@@ -117,7 +117,7 @@ public class MissionEndTests : Scene
 
 		// The older endless version: mission level 20 pays 7 gold; the snowbase clear is counted and saved.
 		Application.LoadLevel("mission_end");
-		ResetStuff();
+		ResetGlobals();
 		var old = Results<mission_end_updater_infinite_ES_old>();
 		Engine.Frame();
 		Stuff.mission_level = 20;

@@ -13,19 +13,20 @@ public abstract class Scene : IDisposable
 {
 	protected readonly string dataPath = Path.Combine(Path.GetTempPath(), "game_tests_" + Guid.NewGuid().ToString("N"));
 
-	// Stuff as a new player starts, taken before any test changes it.
-	static readonly (FieldInfo field, object value)[] newPlayer = typeof(Stuff).GetFields(BindingFlags.Static | BindingFlags.Public)
-		.Select(f => (f, Copy(f.GetValue(null)))).ToArray();
+	// The game's global state (Stuff, the remote factors, the analytics fields) as a new player starts,
+	// taken before any test changes it.
+	static readonly (FieldInfo field, object value)[] newPlayer = new[] { typeof(Stuff), typeof(TagMan), typeof(Track) }
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public)).Select(f => (f, Copy(f.GetValue(null)))).ToArray();
 	static object Copy(object v) { return v is Array a ? a.Clone() : v; }
 
 	protected Scene()
 	{
 		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
 		Engine.Reset();
-		ResetStuff();
+		ResetGlobals();
 	}
 
-	protected static void ResetStuff()
+	protected static void ResetGlobals()
 	{
 		foreach (var (field, value) in newPlayer) field.SetValue(null, Copy(value));
 	}

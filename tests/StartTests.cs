@@ -77,7 +77,7 @@ public class StartTests : Scene
 		Stuff.loadout[9] = "gun_saved";
 		MasterSave_ES.Save();
 
-		ResetStuff();
+		ResetGlobals();
 		new GameObject("Loader").AddComponent<load_files_gamestart>();
 		Engine.Frame();
 

@@ -136,7 +136,6 @@ public class WarMapTests : Scene
 	[Fact]
 	public void RemoteValuesReplaceDefaultsWhenPositiveAndAreReported()
 	{
-		typeof(TagMan).TypeInitializer.Invoke(null, null);
 		Directory.CreateDirectory(dataPath);
 		File.WriteAllLines(Path.Combine(dataPath, "tagmanager_values.txt"), new[] { "reward_money_f_L5_8=1.5", "sniper_health_factor=0", "videos_amount=5" });
 		var log = new StringWriter();
@@ -155,7 +154,6 @@ public class WarMapTests : Scene
 		Assert.Equal(5, TagMan.videos_amount);
 		Assert.Contains("TagMan:reward_money_f_L5_8 = " + 1.5f, log.ToString());
 		Assert.Contains("TagMan:videos_amount = 5", log.ToString());
-		typeof(TagMan).TypeInitializer.Invoke(null, null);
 	}
 
 	[Theory]
