@@ -12,7 +12,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Billing_starts_queries_every_5s_until_the_purchase_succeeds_consumes_and_restarts_on_focus()
+	public void BillingStartsQueriesEvery5sUntilThePurchaseSucceedsConsumesAndRestartsOnFocus()
 	{
 		Stuff.IAB_supported = true;
 		var iab = Add<GoogleIAB_initialize>("IAB");
@@ -41,7 +41,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Billing_JS_version_queries_Stuff_skus_consumes_the_purchase_and_skips_one_focus_after_an_ad()
+	public void BillingJSVersionQueriesStuffSkusConsumesThePurchaseAndSkipsOneFocusAfterAnAd()
 	{
 		Stuff.skus = new[] { "pack_a", "pack_b" };
 		Stuff.IAB_supported = true;
@@ -69,7 +69,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Buying_gold_B_asks_billing_for_its_product_and_nothing_is_granted()
+	public void BuyingGoldBAsksBillingForItsProductAndNothingIsGranted()
 	{
 		Stuff.IAB_supported = true;
 		Add<GoogleIAB_initialize>("IAB");
@@ -104,7 +104,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Offer_wall_award_pays_gold_and_money_saves_and_shows_the_popup_ad_award_gold_only()
+	public void OfferWallAwardPaysGoldAndMoneySavesAndShowsThePopupAdAwardGoldOnly()
 	{
 		GameObject panel = Make("UI/tapjoy_panel");
 		var awarder = Add<tapjoy_awarder>("UI/awarder");
@@ -172,7 +172,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Video_offer_shows_by_network_limit_and_readiness_and_a_watched_ad_grants_one_prize()
+	public void VideoOfferShowsByNetworkLimitAndReadinessAndAWatchedAdGrantsOnePrize()
 	{
 		var video = MakeVideo();
 		Application.internetReachability = NetworkReachability.NotReachable;
@@ -212,7 +212,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Video_tech_prize_moves_item_and_check_together_never_twice_in_a_row()
+	public void VideoTechPrizeMovesItemAndCheckTogetherNeverTwiceInARow()
 	{
 		var video = MakeVideo();
 		for (int i = 0; i < 40; i++)
@@ -231,7 +231,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void Helper_and_repair_video_buttons_start_their_flows_focus_bonus_once_and_test_scene_loads()
+	public void HelperAndRepairVideoButtonsStartTheirFlowsFocusBonusOnceAndTestSceneLoads()
 	{
 		var helper = Add<button_missionhelper>("UI/Button_helper");
 		helper.missionhelper = Add<mission_helper_video>("Mission/helper");
