@@ -185,27 +185,25 @@ public class HudTests : Scene
 			if (field.FieldType == typeof(UILabel)) Assert.Same(fonts["english_font"], ((UILabel)field.GetValue(ingame)).font);
 		Assert.Same(fonts["english_font"], levelup.level.font);
 
-		string dir = Path.Combine(dataPath, "Languages");
-		Directory.CreateDirectory(dir);
-		Environment.SetEnvironmentVariable("LANGUAGE_DIR", dir);
+		// The strings files that the game ships, one per language with its own font.
 		try
 		{
-			var own = new[] { ("KO", "korean_font"), ("JA", "japanese_font"), ("RU", "russian_font"), ("TH", "thai_font"), ("ZH", "chinese_font"), ("AR", "arabic_font") };
-			foreach (var (code, font) in own)
+			var own = new[] { ("KO", "korean_font", "구매", "레벨 업!"), ("JA", "japanese_font", "購入", "レベルアップ！"),
+				("RU", "russian_font", "Купить", "Новый уровень!"), ("TH", "thai_font", "ซื้อ", "เลเวลอัป!"),
+				("ZH", "chinese_font", "购买", "升级！"), ("AR", "arabic_font", "شراء", "ارتقاء في المستوى!") };
+			foreach (var (code, font, buy, title) in own)
 			{
-				File.WriteAllText(Path.Combine(dir, code + ".txt"), "STORE_BUY=buy " + code + "\nLEVELUP_TITLE=title " + code + "\n");
 				Language.SwitchLanguage(code);
 				ingame.SendMessage("RefreshLanguage");
 				levelup.SendMessage("RefreshLanguage");
-				Assert.Equal("buy " + code, ingame.buy.text);
-				Assert.Equal("title " + code, levelup.title.text);
+				Assert.Equal(buy, ingame.buy.text);
+				Assert.Equal(title, levelup.title.text);
 				Assert.Same(fonts[font], ingame.WATCH_VIDEO.font);
 				Assert.Same(fonts[font], levelup.next.font);
 			}
 		}
 		finally
 		{
-			Environment.SetEnvironmentVariable("LANGUAGE_DIR", null);
 			Language.SwitchLanguage("EN");
 		}
 	}

@@ -77,13 +77,10 @@ public class SettingsTests : Scene
 	}
 
 	[Fact]
-	public void LanguageButtonCyclesTheOfferedLanguagesRaisesTheFlagsAndTogglesTheSale()
+	public void LanguageButtonStepsThroughTheShippedLanguagesRaisesTheFlagsAndTogglesTheSale()
 	{
-		string dir = Path.Combine(dataPath, "Languages"), before = Environment.GetEnvironmentVariable("LANGUAGE_DIR");
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(Path.Combine(dir, "EN.txt"), "STORE_TITLE=Store\n");
-		File.WriteAllText(Path.Combine(dir, "RU.txt"), "STORE_TITLE=Magazin\n");
-		Environment.SetEnvironmentVariable("LANGUAGE_DIR", dir);
+		string english = Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "Resources", "Languages", "EN.txt");
+		string[] keys = Array.ConvertAll(File.ReadAllLines(english), line => line.Split('=')[0]);
 		try
 		{
 			var sale = Add<Sale_Control>("UI_Root/Camera/Anchor/Window_Root/Panel_Sale");
@@ -91,22 +88,28 @@ public class SettingsTests : Scene
 			button.button_text = Add<UILabel>("UI_Root/button_language/Label");
 			button.sale = sale;
 			Engine.Frame();
-			button.SendMessage("OnClick");
-			button.SendMessage("OnClick");
+			string seen = "";
+			for (int i = 0; i < 7; i++)
+			{
+				button.SendMessage("OnClick");
+				seen += Stuff.current_language + " ";
+				// The language has a text for every key: no bare key is shown.
+				Assert.DoesNotContain(keys, key => Language.Get(key) == key);
+			}
+			Assert.Equal("AR EN JA KO RU TH ZH ", seen);
+			Assert.Equal("购买", Language.Get("STORE_BUY"));
 			Engine.Frame();
-			Assert.Equal("Magazin", Language.Get("STORE_TITLE"));
-			Assert.Equal("Language: RU\nsale_today = False", button.button_text.text);
-			Assert.Equal(new Vector3(-850, 2000, -20), sale.transform.localPosition);
+			Assert.Equal("Language: ZH\nsale_today = True", button.button_text.text);
+			Assert.Equal(new Vector3(170, -20, -20), sale.transform.localPosition);
 			Assert.True(Stuff.user_changed_language && Stuff.language_has_changed && Stuff.language_has_changed_mapicons
 				&& Stuff.language_has_changed_equip && Stuff.language_has_changed_missiondescrip && Stuff.language_has_changed_dailydescrip);
 
 			button.SendMessage("OnClick");
-			Assert.Equal(("EN", "Store", true), (Stuff.current_language, Language.Get("STORE_TITLE"), Stuff.sale_today));
-			Assert.Equal(new Vector3(170, -20, -20), sale.transform.localPosition);
+			Assert.Equal(("AR", false), (Stuff.current_language, Stuff.sale_today));
+			Assert.Equal(new Vector3(-850, 2000, -20), sale.transform.localPosition);
 		}
 		finally
 		{
-			Environment.SetEnvironmentVariable("LANGUAGE_DIR", before);
 			Language.SwitchLanguage("EN");
 		}
 	}
