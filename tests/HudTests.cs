@@ -1,4 +1,4 @@
-// Issue 7: the in-mission HUD: ammo label and icons, buying ammo, out of ammo, the back key, localized labels, FPS, money pulse.
+// Issues 7, 17: the in-mission HUD: ammo label and icons, buying ammo, out of ammo, the back key and pause button, the next-gun tap, localized labels, FPS, money pulse.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -153,6 +153,57 @@ public class HudTests : Scene
 		Engine.Frame();
 		Assert.False(Stuff.paused);
 		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void PauseButtonPausesAndResumes()
+	{
+		var pause = Add<button_pause>("NGUI_root/Camera/Anchor/Panel/Button_pause");
+		var gun = Gun("assault_rifle_D_L2", 10, 30);
+		Weapons(gun);
+		var buy = BuyButton();
+		Stuff.mg_bin_array[4] = (120 + 1283) * 9;
+		Stuff.mg_bin_array[5] = 120 * 7 + 15987;
+		Engine.Frame();
+		pause.SendMessage("OnClick");
+		Assert.Equal(0f, Time.timeScale);
+		buy.SendMessage("OnClick");
+		Assert.Equal(30, gun.clips);
+		pause.SendMessage("OnClick");
+		Assert.Equal(1f, Time.timeScale);
+		buy.SendMessage("OnClick");
+		Assert.Equal(60, gun.clips);
+	}
+
+	[Fact]
+	public void NextGunTapSwitchesTheHudAndTheAmmoRefill()
+	{
+		var label = Add<UILabel>(Weapon + "Button_reload/Label_ammo");
+		var icon = Add<UISprite>(Weapon + "Button_reload/weapon_icon");
+		var second = Add<UISprite>(Weapon + "Button_next_gun/weapon_2nd");
+		var next = Add<button_next_gun>(Weapon + "Button_next_gun");
+		var sniper = Gun("sniper_50_L2", 7, 20);
+		var rifle = Gun("assault_rifle_C_L1", 12, 40);
+		sniper.gameObject.AddComponent<weapon_ammo_NGUI>();
+		rifle.gameObject.AddComponent<weapon_ammo_NGUI>();
+		Weapons(sniper, rifle);
+		var buy = BuyButton();
+		Stuff.mg_bin_array[4] = (120 + 1283) * 9;
+		Stuff.mg_bin_array[5] = 120 * 7 + 15987;
+		Engine.Frame();
+		next.SendMessage("OnClick");
+		Engine.Frame();
+		Assert.Equal("12/40", label.text);
+		Assert.Equal("assault_rifle_C_icon_L1", icon.spriteName);
+		Assert.Equal("sniper_50_icon_L2", second.spriteName);
+		buy.SendMessage("OnClick");
+		Assert.Equal(60, rifle.clips);
+		Assert.Equal(20, sniper.clips);
+
+		next.SendMessage("OnClick");
+		Engine.Frame();
+		Assert.Equal("7/20", label.text);
+		Assert.Equal("assault_rifle_C_icon_L1", second.spriteName);
 	}
 
 	// Every UILabel field gets a label of its own, every UIFont field the shared font of that name.

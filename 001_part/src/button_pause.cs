@@ -19,4 +19,11 @@ public class button_pause : MonoBehaviour
 		Stuff.paused = false;
 		Time.timeScale = 1;
 	}
+
+	// A tap toggles pause as the back key does (menu_keys).
+	public virtual void OnClick()
+	{
+		if (Stuff.paused == false) Pause();
+		else UnPause();
+	}
 }
