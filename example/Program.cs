@@ -28,14 +28,16 @@ public static class Program
 		foreach (var names in new[] { daily.infantry_array, daily.sniper_array, daily.tank_array, daily.aircraft_array, daily.defend_infantry_array, daily.defend_tank_array })
 			foreach (string n in names) if (Resources.Load(n) == null) Resources.Add(n, new GameObject(n));
 
-		// The war map: the mission generator and the 7 map location buttons (label, icon tweens).
+		// The war map: the mission generator, the mission panel and the 7 map location buttons (label, icon tweens, Mission_Selector).
 		var mg = new GameObject("MISSION_GENERATOR").AddComponent<The_Mission_Generator>();
 		mg.missions_shown = 4;
+		foreach (string label in new[] { "mission_title", "mission_description" }) At("UI_Root/Camera/Anchor/Window_Root/Panel_mission/" + label).AddComponent<UILabel>();
 		for (int i = 0; i < 7; i++)
 		{
 			string location = "UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + i;
 			mg.locations[i] = At(location);
 			At(location + "/Label").AddComponent<UILabel>();
+			mg.locations[i].AddComponent<Mission_Selector>();
 			GameObject icon = At(location + "/Icon");
 			mg.icon_size[i] = icon.AddComponent<TweenScale>();
 			mg.icon_color[i] = icon.AddComponent<TweenColor>();

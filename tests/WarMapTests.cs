@@ -10,16 +10,21 @@ public class WarMapTests : Scene
 {
 	const string Grid = "UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0";
 
-	// The war map scene: the 7 location buttons (label, icon tweens), the generator with what the
-	// Inspector gives it, and its enemy prefabs in Resources.
+	const string Panel = "UI_Root/Camera/Anchor/Window_Root/Panel_mission/";
+
+	// The war map scene: the 7 location buttons (label, icon tweens, Mission_Selector), the mission
+	// panel, the generator with what the Inspector gives it, and its enemy prefabs in Resources.
 	static The_Mission_Generator Map(int shown)
 	{
 		var mg = Add<The_Mission_Generator>("MISSION_GENERATOR");
 		mg.missions_shown = shown;
+		Add<UILabel>(Panel + "mission_title");
+		Add<UILabel>(Panel + "mission_description");
 		for (int i = 0; i < 7; i++)
 		{
 			mg.locations[i] = Make(Grid + i);
 			Add<UILabel>(Grid + i + "/Label");
+			mg.locations[i].AddComponent<Mission_Selector>();
 			mg.icon_size[i] = Add<TweenScale>(Grid + i + "/Icon");
 			mg.icon_color[i] = Make(Grid + i + "/Icon").AddComponent<TweenColor>();
 		}
@@ -106,6 +111,8 @@ public class WarMapTests : Scene
 		Assert.Equal(4, mg.mission_shown.Count(s => s > 0));
 		Assert.Equal(2, Active(endless.locations));
 		Assert.Equal(3, Active(campaign.locations));
+		// The lists raise Stuff.restart_currentmission: the shown buttons load their mission onto the label.
+		Assert.DoesNotContain(mg.locations.Where(o => o.activeSelf), o => string.IsNullOrEmpty(((UILabel)o.GetComponentInChildren(typeof(UILabel))).text));
 	}
 
 	[Theory]
@@ -131,6 +138,30 @@ public class WarMapTests : Scene
 		Assert.Equal(expected, mg.locations.Select(o => o.activeSelf ? 1 : 0));
 		Assert.Equal(expected, endless.location_ID);
 		Assert.Equal(expected, endless.locations.Select(o => o.activeSelf ? 1 : 0));
+	}
+
+	[Fact]
+	public void TappingAShownLocationHandsOnItsGeneratedMission()
+	{
+		Stuff.player_level = 5;
+		Stuff.is_daily_mission = true;
+		var mg = Map(2);
+		Engine.Run(0.3f);
+
+		foreach (int n in Enumerable.Range(0, 7).Where(i => mg.locations[i].activeSelf))
+		{
+			mg.locations[n].SendMessage("OnClick");
+			Assert.Equal(new[] { "airbase", "walled_city", "alley", "ruined_city", "future_city", "desertbase", "snowbase" }[n], Stuff.location);
+			Assert.Equal(mg.type_mission[n], Stuff.mission_type);
+			Assert.Equal(mg.mission_level[n], Stuff.mission_level);
+			Assert.Equal(mg.cash_reward_mission[n], Stuff.cash_reward);
+			Assert.Equal(mg.infantry_2_mission[n], Stuff.infantry_2);
+			Assert.Equal(mg.total_enemies_mission[n], Stuff.total_enemies);
+			Assert.Equal((int)mg.time_mission[n], Stuff.time);
+			Assert.Equal(mg.decription_mission_all[n], GameObject.Find(Panel + "mission_description").GetComponent<UILabel>().text);
+			Assert.EndsWith(GameObject.Find(Grid + n + "/Label").GetComponent<UILabel>().text, GameObject.Find(Panel + "mission_title").GetComponent<UILabel>().text);
+			Assert.False(Stuff.is_daily_mission);
+		}
 	}
 
 	[Fact]
@@ -196,12 +227,6 @@ public class WarMapTests : Scene
 		Assert.False(entries[49].activeSelf);
 	}
 
-	class MissionMarker : MonoBehaviour
-	{
-		public int refreshed;
-		void Show_CurrentMission() { refreshed++; }
-	}
-
 	[Fact]
 	public void RestoreRefreshesStatsAndLocations()
 	{
@@ -213,19 +238,22 @@ public class WarMapTests : Scene
 		stats.tanks = Add<UILabel>("Stats/tanks");
 		stats.aircraft = Add<UILabel>("Stats/aircraft");
 		stats.boss = Add<UILabel>("Stats/boss");
-		var marker = Add<MissionMarker>("Locations/location_03");
+		var mg = Map(0);
+		mg.enabled = false;
+		mg.type_mission[3] = "TIME";
+		var label = GameObject.Find(Grid + "3/Label").GetComponent<UILabel>();
 		var recheck = Add<recheck_locations_afterRestore>("Recheck");
-		recheck.locations = Make("Locations");
+		recheck.locations = mg.locations[3].transform.parent.gameObject;
 		recheck.stats = stats;
 		Stuff.mg_player_array[2] = 42;
 
 		Engine.Frame();
-		Assert.Equal(0, marker.refreshed);
+		Assert.NotEqual(Language.Get("MAP_SURVIVE"), label.text);
 
 		Stuff.recheck_locations = true;
 		Engine.Frame();
 		Engine.Frame();
-		Assert.Equal(1, marker.refreshed);
+		Assert.Equal(Language.Get("MAP_SURVIVE"), label.text);
 		Assert.Equal("42", stats.kills_total.text);
 		Assert.False(Stuff.recheck_locations);
 	}
