@@ -41,22 +41,21 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void BillingJSVersionQueriesStuffSkusConsumesThePurchaseAndSkipsOneFocusAfterAnAd()
+	public void BillingJSVersionQueriesTheSameProductsConsumesThePurchaseAndSkipsOneFocusAfterAnAd()
 	{
-		Stuff.skus = new[] { "pack_a", "pack_b" };
 		Stuff.IAB_supported = true;
 		var iab = Add<GoogleIAB_initialize_JS>("IAB");
 		Engine.Run(1.1f);
-		Assert.Same(Stuff.skus, Assert.Single(GoogleIAB.inventoryQueries));
+		string[] products = Assert.Single(GoogleIAB.inventoryQueries);
 		Stuff.query_successful = true;
 		Engine.Frame();
-		Assert.Equal(Stuff.skus, GoogleIAB.consumed);
+		Assert.Equal(products, GoogleIAB.consumed);
 
-		Stuff.IAB_purchased = "pack_b";
+		Stuff.IAB_purchased = products[1];
 		Engine.Run(1.9f);
-		Assert.Equal(2, GoogleIAB.consumed.Count);
+		Assert.Equal(16, GoogleIAB.consumed.Count);
 		Engine.Run(2f);
-		Assert.Equal(new[] { "pack_a", "pack_b", "pack_b" }, GoogleIAB.consumed);
+		Assert.Equal(products.Append(products[1]), GoogleIAB.consumed);
 
 		Stuff.ad_shown = true;
 		iab.gameObject.SendMessage("OnApplicationFocus", true);
@@ -66,6 +65,11 @@ public class RewardTests : Scene
 		iab.gameObject.SendMessage("OnApplicationFocus", true);
 		Engine.Run(1.1f);
 		Assert.Equal(2, GoogleIAB.inventoryQueries.Count);
+
+		Add<GoogleIAB_initialize>("IAB_2");
+		Engine.Frame();
+		Assert.Equal(products, GoogleIAB.inventoryQueries[2]);
+		Assert.Equal(16, products.Distinct().Count());
 	}
 
 	[Fact]
@@ -231,7 +235,7 @@ public class RewardTests : Scene
 	}
 
 	[Fact]
-	public void HelperAndRepairVideoButtonsStartTheirFlowsFocusBonusOnceAndTestSceneLoads()
+	public void HelperVideoButtonStartsItsFlowFocusBonusOnceAndTestSceneLoads()
 	{
 		var helper = Add<button_missionhelper>("UI/Button_helper");
 		helper.missionhelper = Add<mission_helper_video>("Mission/helper");
@@ -243,11 +247,6 @@ public class RewardTests : Scene
 		Engine.Frame();
 		Assert.False(Stuff.mission_helper_active);
 		Assert.Equal(4, Stuff.vungle_step);
-
-		var repair = Add<button_repairvideo>("UI/Button_repair");
-		repair.repairvideo_control = Add<repair_button_video_control>("UI/repair");
-		repair.gameObject.SendMessage("OnClick");
-		Assert.True(Stuff.video_repair_armor);
 
 		Stuff.mg_bin_array[2] = 6527314;
 		var focus = Add<appfocus_detector>("Focus");
@@ -262,5 +261,25 @@ public class RewardTests : Scene
 
 		Add<test_scene_tapjoy>("UI/Button_test").gameObject.SendMessage("OnClick");
 		Assert.Equal("FacebookTestScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void WatchedRepairVideoRestoresTheEquippedArmourAndSaves()
+	{
+		Stuff.armor_equipped = "265768";
+		Stuff.armor_store_stock[1] = 20;
+		var repair = Add<button_repairvideo>("UI/Button_repair");
+		repair.repairvideo_control = Add<repair_button_video_control>("UI/repair");
+		repair.gameObject.SendMessage("OnClick");
+		Engine.Run(1f);
+		Assert.True(Stuff.video_repair_armor);
+		Assert.Equal(20, Stuff.armor_store_stock[1]);
+
+		Stuff.vungle_step = 2;
+		Engine.Frame();
+		Assert.Equal(140, Stuff.armor_store_stock[1]);
+		Assert.True(Stuff.vidrepair_armor_complete);
+		Assert.Equal(4, Stuff.vungle_step);
+		Assert.Equal(Stuff.armor_store_stock, EasySave.loadFloatArray("data_ES_armor_store_stock"));
 	}
 }

@@ -74,7 +74,6 @@ public class StartTests : Scene
 		Stuff.achievements[69] = 3;
 		Stuff.saved_date = DateTime.Now.ToString("MM/dd/yyyy");
 		Stuff.daily_missions[0] = "success";
-		Stuff.loadout[9] = "gun_saved";
 		MasterSave_ES.Save();
 
 		ResetGlobals();
@@ -89,7 +88,6 @@ public class StartTests : Scene
 		Assert.Equal(9, Stuff.current_missions_infinite[2]);
 		Assert.Equal(3, Stuff.achievements[69]);
 		Assert.Equal("success", Stuff.daily_missions[0]);
-		Assert.Equal("gun_saved", Stuff.weapons_equipped[0]);
 	}
 
 	music_player Music()

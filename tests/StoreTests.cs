@@ -121,6 +121,7 @@ public class StoreTests : Scene
 		Engine.Frame();
 		Assert.Equal("15143", GameObject.Find(Ray).GetComponent<store_database>().selected_item);
 		Assert.Equal("Assault Rifle C", Text(Store + "Buttons/Label_title"));
+		Assert.Equal("A steady rifle for every mission.", Text(Store + "gun_info/Label_description"));
 		Assert.Equal("assault_rifle_C_L1", GameObject.Find(Store + "Buttons/weapon_image").GetComponent<UISprite>().spriteName);
 		Assert.True(Shown("Buttons/Button_buy"));
 		Assert.False(Shown("Buttons/Button_upgrade") || Shown("Buttons/Button_locked") || Shown("gun_info/Button_buy_ammo"));
@@ -145,6 +146,7 @@ public class StoreTests : Scene
 		item.name = "883156";
 		Engine.Frame();
 		Assert.Equal("Assault Rifle H", Text(Store + "Buttons/Label_title"));
+		Assert.Equal("Fires fast from a large clip.", Text(Store + "gun_info/Label_description"));
 		Assert.True(Shown("Buttons/Button_locked") && Shown("Buttons/Button_gold_buy"));
 		Assert.Equal("5", Text(Store + "Buttons/Button_locked/Label_level"));
 		Assert.False(Shown("Buttons/Button_buy") || Shown("Buttons/Button_maxed"));
@@ -212,6 +214,32 @@ public class StoreTests : Scene
 		Engine.Frame();
 		relabel.SendMessage("OnClick");
 		Assert.Equal("Buy  Assault Rifle D  for:", buy.buy_screen_text.text);
+	}
+
+	[Fact]
+	public void BoughtGunArmourAndHelmetAreEquippedAfterARestart()
+	{
+		MakeStore("15143");
+		Stuff.mg_bin_array[4] = (2000 + 1283) * 9;
+		Stuff.mg_bin_array[5] = 2000 * 7 + 15987;
+		var yes = Add<buy_yes_gun>("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation/button_buy_yes");
+		yes.buy_screen = Dialog<buy_store_item>("Panel_buy_confirmation", "Button_buy").buy_screen;
+		yes.gameObject.AddComponent<store_save_transactions>();
+		foreach (var (id, category) in new[] { ("15143", "button_guns"), ("7645875", "button_armor"), ("8097443", "button_helmets") })
+		{
+			item.name = id;
+			Stuff.store_category = category;
+			Engine.Frame();
+			yes.SendMessage("OnClick");
+		}
+
+		ResetGlobals();
+		new GameObject("Loader").AddComponent<load_files_gamestart>();
+		Engine.Frame();
+
+		Assert.Equal(new[] { "15143", "000" }, Stuff.weapons_equipped);
+		Assert.Equal("7645875", Stuff.armor_equipped);
+		Assert.Equal("8097443", Stuff.helmet_equipped);
 	}
 
 	[Fact]

@@ -28,6 +28,12 @@ public class MasterSave_ES
 		EasySave.save(Stuff.tech_inv, "data_ES_tech_inv");
 		EasySave.save(Stuff.tech_inv_check, "data_ES_tech_inv_check");
 		EasySave.save(Stuff.tech_inventory, "data_ES_tech_inventory");
+		//Equiped Weapons, as MasterLoad_ES equips them: 0 to 7 are tech slots, 9 and 10 weapons, 11 armor, 12 helmet
+		for (int i = 0; i < 8; i++) Stuff.loadout[i] = Stuff.tech_slot_equipped[i];
+		Stuff.loadout[9] = Stuff.weapons_equipped[0];
+		Stuff.loadout[10] = Stuff.weapons_equipped[1];
+		Stuff.loadout[11] = Stuff.armor_equipped;
+		Stuff.loadout[12] = Stuff.helmet_equipped;
 		EasySave.save(Stuff.loadout, "data_ES_loadout");
 		//balances, player and achievements
 		EasySave.save(Stuff.mg_bin_array, "data_ES_mg_bin_array");

@@ -216,7 +216,7 @@ public static class Stuff
 
 	//In-app billing
 	public static bool IAB_supported;
-	public static string[] skus = new string[0];
+	public static string[] skus = GoogleIAB_initialize.skus;
 	public static string IAB_purchased = "";
 	public static bool init_checked;
 	public static bool query_successful;

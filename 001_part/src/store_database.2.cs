@@ -11,6 +11,7 @@ public partial class store_database : MonoBehaviour
 	// Guns, in the order of Stuff.weapon_store_stock and buy_yes_gun.MarkasBought.
 	static string[] gun_ids = {"3454370", "15143", "2305986", "89442", "973263", "883156", "684367754", "789964", "4768906", "53135436", "54672", "272308974", "314297655", "54758036", "14865743", "42348690", "62736354"};
 	static string[] gun_titles = {"Submachine Gun B", "Assault Rifle C", "Sniper Rifle A", "Assault Rifle D", "Assault Rifle F", "Assault Rifle H", "Sniper .50", "Auto Shotgun A", "Heavy Machine Gun A", "Railgun A", "Energy Rifle A", "Railgun Sniper", "Gatling A", "Energy Cannon A", "Gatling B", "Grenade Launcher", "Rocket Rifle"};
+	static string[] gun_descriptions = {"Light and quick to reload, for close fights.", "A steady rifle for every mission.", "Hits hard and far, one shot at a time.", "A rifle with a bigger clip.", "More damage and range, more kick.", "Fires fast from a large clip.", "Heavy rounds for the farthest targets.", "Deadly up close, weak at range.", "Long bursts, slow to reload.", "Strong, accurate shots at long range.", "Rapid energy shots from a deep clip.", "The most accurate gun, with top damage and range.", "A storm of bullets.", "Heavy energy blasts.", "A harder-hitting gatling with a huge drum.", "Explosive rounds for groups of enemies.", "Rockets fired like a rifle."};
 	// The gun objects' names; the picture is the name with the level, e.g. "assault_rifle_C_L2".
 	static string[] gun_names = {"submachinegun_B", "assault_rifle_C", "sniper_rifle_A", "assault_rifle_D", "assault_rifle_F", "assault_rifle_H", "sniper_50", "autoshotgun_A", "machinegun_heavy_A", "railgun_A", "energy_rifle_A", "railgun_sniper", "gatling_A", "energy_canon_A", "gatling_B", "grenade_launcher", "rocket_rifle"};
 	// Player level needed to buy with money; below it the gun can be unlocked with gold.
@@ -29,10 +30,10 @@ public partial class store_database : MonoBehaviour
 	static int[,] gun_stats = {{10, 30, 20, 60, 15, 70, 60}, {20, 40, 35, 50, 20, 60, 50}, {45, 70, 75, 10, 10, 30, 40}, {25, 45, 40, 55, 30, 55, 50}, {30, 45, 45, 55, 20, 55, 45}, {35, 50, 45, 60, 30, 50, 45}, {70, 75, 80, 10, 10, 25, 35}, {55, 20, 15, 35, 20, 40, 30}, {40, 35, 45, 70, 60, 25, 25}, {60, 60, 65, 30, 50, 35, 40}, {45, 55, 50, 65, 80, 45, 55}, {80, 80, 80, 15, 30, 30, 40}, {45, 30, 45, 80, 75, 20, 30}, {75, 50, 55, 35, 40, 30, 40}, {55, 35, 50, 80, 80, 20, 35}, {80, 35, 40, 25, 50, 25, 30}, {80, 45, 60, 35, 60, 25, 35}};
 
 	// Armour, in the order of Stuff.armor_store_stock; full durability as MarkasBought sets it.
-	static string[] armor_ids = {"7645875", "265768", "6846437", "89458", "24362754", "43218907", "1835781", "5464334", "16576854", "3645784", "51765343"};
+	public static string[] armor_ids = {"7645875", "265768", "6846437", "89458", "24362754", "43218907", "1835781", "5464334", "16576854", "3645784", "51765343"};
 	static string[] armor_titles = {"Armor Mk 1", "Armor Mk 2", "Armor Mk 3", "Armor Mk 4", "Armor Mk 5", "Armor Mk 6", "Armor Mk 7", "Armor Mk 8", "Armor Mk 9", "Armor Mk 10", "Armor Mk 11"};
 	static int[] armor_levels = {1, 2, 4, 6, 8, 10, 12, 14, 16, 18, 20};
-	static int[] armor_durability = {100, 140, 200, 250, 300, 360, 400, 550, 750, 1000, 1500};
+	public static int[] armor_durability = {100, 140, 200, 250, 300, 360, 400, 550, 750, 1000, 1500};
 	static string[] armor_damage = {"-5%", "-10%", "-15%", "-20%", "-25%", "-30%", "-35%", "-40%", "-45%", "-50%", "-55%"};
 	static int[] armor_bin = {35065, 35365, 35965, 36765, 37765, 39265, 40765, 43765, 47765, 52765, 59765};
 	static int[] armor_aws = {23538, 24438, 26238, 28638, 31638, 36138, 40638, 49638, 61638, 76638, 97638};
@@ -86,6 +87,7 @@ public partial class store_database : MonoBehaviour
 			int shown = level == 0 ? 1 : level;
 			int next = level == 0 || level == 3 ? shown : level + 1;
 			title.text = gun_titles[i];
+			description_guns.text = gun_descriptions[i];
 			picture.spriteName = gun_names[i] + "_L" + shown;
 			Bar(damage, damage_U, gun_stats[i, 0], shown, next);
 			Bar(accuracy, accuracy_U, gun_stats[i, 1], shown, next);

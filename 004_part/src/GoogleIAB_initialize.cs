@@ -7,7 +7,7 @@ public class GoogleIAB_initialize : MonoBehaviour {
 	/// Every id a shop button can buy, regular and sale, must be listed here, or the inventory
 	/// query and consume calls will not cover it.
 	/// </summary>
-	private string[] skus =  new string[] {
+	public static string[] skus =  new string[] {
 												"com.sylevik.enemystrike_money_a",
 												"com.sylevik.enemystrike_money_b",
 												"com.sylevik.enemystrike_money_c",
