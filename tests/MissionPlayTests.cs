@@ -1,4 +1,4 @@
-// Issue 5: mission play: the mission controller level_INIT, revive, the spawners and the DEFEND bar.
+// Issues 5, 15: mission play: the mission controller level_INIT, revive, the mission buttons and clock, the spawners and the DEFEND bar.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -62,6 +62,7 @@ public class MissionPlayTests : Scene
 		Stuff.mission_type = type;
 		Stuff.location = "alley";
 		Stuff.total_enemies = 10;
+		Stuff.time = 60;
 		var list = Add<position_list_script>("position_list");
 		list.open_positions = Points("position_list/open", 5);
 		Spawner().gameObject.AddComponent<InfantrySpawner_script>();
@@ -73,8 +74,13 @@ public class MissionPlayTests : Scene
 		var music = Add<music_player>("MusicPlayer");
 		music.mission_complete_song = new AudioClip();
 		music.warmap_song = new AudioClip();
-		foreach (string p in new[] { "Panel_weapon", "Panel_health", "Panel_top/Button_healthpack", "Panel_top/Button_airstrike", "Panel_bottom/Defend_enemy_points", "Panel_revive/Button_revive_video", "Panel_revive/Button_revive_gold", "Panel_timer" }) Make(Anchor + p);
+		foreach (string p in new[] { "Panel_weapon", "Panel_health", "Panel_bottom/Defend_enemy_points" }) Make(Anchor + p);
 		Make(Anchor + "Panel_revive").transform.localPosition = new Vector3(0, 1000, 0);
+		Add<button_revive_gold>(Anchor + "Panel_revive/Button_revive_gold");
+		Add<button_revive_video>(Anchor + "Panel_revive/Button_revive_video");
+		Add<button_healthpack>(Anchor + "Panel_top/Button_healthpack");
+		Add<button_airstrike>(Anchor + "Panel_top/Button_airstrike");
+		Add<UILabel>(Anchor + "Panel_timer/Label_timer").gameObject.AddComponent<mission_timer>();
 		var end = Add<mission_end_updater_infinite>(Anchor + "Panel_missionend");
 		foreach (var f in typeof(mission_end_updater_infinite).GetFields().Where(f => f.FieldType == typeof(UILabel)))
 			f.SetValue(end, Add<UILabel>(Anchor + "Panel_missionend/" + f.Name));
@@ -175,12 +181,14 @@ public class MissionPlayTests : Scene
 		Assert.Equal("Mission failed", init.mission_end.title.text);
 	}
 
+	static void Tap(GameObject button) { button.SendMessage("OnClick"); }
+
 	[Fact]
-	public void GoldReviveTakesFiveGoldBombsTheEnemiesAndRestoresHealth()
+	public void GoldReviveTakesFiveGoldBombsTheEnemiesRestoresHealthAndALaterDeathOpensTheMenuAgain()
 	{
-		Stuff.mg_player_array[11] = 7;
-		Stuff.mg_bin_array[7] = (7 + 1457) * 6;
-		Stuff.mg_bin_array[10] = 7 * 13 + 2763;
+		Stuff.mg_player_array[11] = 12;
+		Stuff.mg_bin_array[7] = (12 + 1457) * 6;
+		Stuff.mg_bin_array[10] = 12 * 13 + 2763;
 		var init = Mission("WAVE");
 		var enemy = Add<EnemyDamageReceiver>("badguy_stealth_A(Clone)");
 		enemy.tag = "Enemy";
@@ -195,15 +203,16 @@ public class MissionPlayTests : Scene
 		Assert.Equal(new Vector3(0, -45, 0), init.buttonrevive_gold.transform.localPosition);
 		Assert.Equal(1000f, init.button_medkit.transform.localPosition.y);
 
-		// The gold revive button's tap.
-		init.playerhealth.Missile_Attack = true;
+		Tap(init.buttonrevive_gold);
+		Assert.Equal(1000f, init.panel_revive.transform.localPosition.y);
 		Engine.Run(2);
-		Assert.Equal(2, Stuff.mg_player_array[11]);
-		Assert.Equal((2 + 1457) * 6, Stuff.mg_bin_array[7]);
-		Assert.Equal(2 * 13 + 2763, Stuff.mg_bin_array[10]);
+		Assert.Equal(7, Stuff.mg_player_array[11]);
+		Assert.Equal((7 + 1457) * 6, Stuff.mg_bin_array[7]);
+		Assert.Equal(7 * 13 + 2763, Stuff.mg_bin_array[10]);
 		Assert.False(init.playerhealth.Missile_Attack);
 		Assert.Equal(init.playerhealth.maxHealth, init.playerhealth.health);
 		Assert.False(init.player_death.dead);
+		Assert.Equal(-60f, init.button_medkit.transform.localPosition.y);
 		Assert.Equal(5, Track.revive_cost);
 		Assert.Equal(100f - 3000f, enemy.hitPoints);
 		// Two runs over the open positions, a sound bomb and a silent one at each.
@@ -211,7 +220,103 @@ public class MissionPlayTests : Scene
 		Assert.Equal(10, bombs.Length);
 		foreach (var p in init.position_list.open_positions)
 			Assert.Equal(new[] { "bomb(Clone)", "bomb_sound(Clone)" }, bombs.Where(b => b.transform.position == p.position).Select(b => b.name).OrderBy(n => n, StringComparer.Ordinal));
+
+		init.playerhealth.health = 0;
+		Engine.Frame();
+		Assert.Equal(0f, init.panel_revive.transform.localPosition.y);
 		Assert.False(Stuff.mission_failed);
+	}
+
+	[Fact]
+	public void VideoReviveWaitsForTheWatchedVideoAndTakesNoGold()
+	{
+		Stuff.is_videoAd_ready = true;
+		var init = Mission("WAVE");
+		Engine.Frame();
+		init.playerhealth.health = 0;
+		Engine.Frame();
+		Assert.True(init.buttonrevive_video.activeSelf);
+		Assert.False(init.buttonrevive_gold.activeSelf);
+
+		// A tap on the gold button, had it been shown, does nothing without 5 gold.
+		Tap(init.buttonrevive_gold);
+		Tap(init.buttonrevive_video);
+		Engine.Run(1);
+		Assert.True(init.player_death.dead);
+		Assert.Equal(0f, init.panel_revive.transform.localPosition.y);
+
+		Stuff.vungle_step = 2;
+		Engine.Run(2);
+		Assert.Equal(4, Stuff.vungle_step);
+		Assert.True(Stuff.video_revive_watched);
+		Assert.Equal(init.playerhealth.maxHealth, init.playerhealth.health);
+		Assert.Equal(1000f, init.panel_revive.transform.localPosition.y);
+		Assert.Equal((0 + 1457) * 6, Stuff.mg_bin_array[7]);
+		Assert.Equal(0 * 13 + 2763, Stuff.mg_bin_array[10]);
+		Assert.Equal(0, Stuff.mg_player_array[11]);
+	}
+
+	[Fact]
+	public void ADeadPlayerWhoDoesNotTakeTheOfferedReviveFailsTheMission()
+	{
+		Stuff.is_videoAd_ready = true;
+		var init = Mission("WAVE");
+		Engine.Frame();
+		init.playerhealth.health = 0;
+		Engine.Run(9.9f);
+		Assert.Equal(0f, init.panel_revive.transform.localPosition.y);
+		Assert.False(Stuff.mission_failed);
+		Engine.Run(0.2f);
+		Assert.True(init.player_death.mission_failed);
+		Assert.True(Stuff.mission_failed);
+		Engine.Run(5.1f);
+		Assert.Equal("Mission failed", init.mission_end.title.text);
+	}
+
+	[Fact]
+	public void MedkitAndAirstrikeUseOneItemFromTheInventoryAndNoneWhenThereIsNone()
+	{
+		Stuff.tech_inv[0] = Stuff.tech_inv[1] = 1;
+		Stuff.tech_inv_check[0] = Stuff.tech_inv_check[1] = 2869;
+		var init = Mission("WAVE");
+		Engine.Frame();
+
+		init.playerhealth.health = 30;
+		Tap(init.button_medkit);
+		Assert.Equal(init.playerhealth.maxHealth, init.playerhealth.health);
+		Tap(init.button_airstrike);
+		Engine.Run(2);
+		Assert.Equal(10, GameObject.FindGameObjectsWithTag("Bomb").Length);
+		Assert.False(init.airstrike);
+		Assert.Equal((0, 0, 0, 0), (Stuff.tech_inv[0], Stuff.tech_inv_check[0], Stuff.tech_inv[1], Stuff.tech_inv_check[1]));
+		Assert.Equal((1, 1), (Stuff.level_medkits_used, Stuff.level_airstrikes_used));
+
+		init.playerhealth.health = 30;
+		Tap(init.button_medkit);
+		Tap(init.button_airstrike);
+		Assert.Equal(30f, init.playerhealth.health);
+		Assert.False(init.airstrike);
+		Assert.Equal((0, 0, 1, 1), (Stuff.tech_inv[0], Stuff.tech_inv_check[0], Stuff.level_medkits_used, Stuff.level_airstrikes_used));
+	}
+
+	[Fact]
+	public void ATimeMissionIsWonWhenItsClockRunsOut()
+	{
+		var init = Mission("TIME");
+		Stuff.time = 65;
+		var clock = GameObject.Find(Anchor + "Panel_timer/Label_timer").GetComponent<UILabel>();
+		Engine.Frame();
+		Assert.Equal("1:05", clock.text);
+		Engine.Run(64.9f);
+		Assert.Equal("0:01", clock.text);
+		Assert.False(init.times_up);
+		Engine.Run(0.2f);
+		Assert.Equal("0:00", clock.text);
+		Assert.True(init.times_up);
+		Engine.Run(10);
+		Assert.True(Stuff.mission_complete);
+		Assert.Equal(0, Stuff.level_kills);
+		Assert.Equal("Mission complete", init.mission_end.title.text);
 	}
 
 	[Fact]
