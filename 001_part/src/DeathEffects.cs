@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// On the player's main camera. dead follows the player's health: it is set while health is at
 /// zero or below and cleared again when the revive in level_INIT restores it. level_INIT fails the
-/// mission when mission_failed is set: after revive_wait seconds dead with no revive under way.
+/// mission when mission_failed is set: after revive_wait seconds dead with no revive (nor revive video) under way.
 /// </summary>
 [Serializable]
 public class DeathEffects : MonoBehaviour
@@ -28,7 +28,7 @@ public class DeathEffects : MonoBehaviour
 			Stuff.revive_menu = false;
 		}
 		dead = !(playerhealth.health > 0);
-		dead_time = (dead && !playerhealth.Missile_Attack) ? dead_time + Time.deltaTime : 0;
+		dead_time = (dead && !playerhealth.Missile_Attack && !Stuff.revive_player) ? dead_time + Time.deltaTime : 0;
 		if (dead_time > revive_wait)
 		{
 			mission_failed = true;
