@@ -34,6 +34,38 @@ public class EnemyTests : Scene
 
 	static void Hit(GameObject target, float damage) { target.SendMessage("ApplyDamage", new object[] { damage, true }); }
 
+	const string Heart = "Player/controlfreakA/controlfreakB/Weapon Camera/heart";
+	const string Ship = "aircraft/spaceship_aim/ES_SpaceShip/";
+
+	// An aircraft prefab with the parts aircraft_control finds: the aim, two guns and two grenade launchers.
+	static GameObject Aircraft(string name)
+	{
+		var prefab = Prefab(name);
+		prefab.AddComponent<aircraft_control>();
+		Under(prefab, "aircraft/spaceship_aim").AddComponent<aircraft_aim>();
+		foreach (string gun in new[] { "gun_shoot1", "gun_shoot2" })
+			Under(prefab, Ship + gun).AddComponent<aircraft_fire>().bulletPrefab = Prefab("bullet").transform;
+		foreach (string launcher in new[] { "grenade1", "grenade2" })
+			Under(prefab, Ship + launcher).AddComponent<aircraft_fire_grenade>().grenadePrefab = Prefab("grenade").transform;
+		return prefab;
+	}
+
+	// The infantry spawner, ready, with one soldier of the mission to place.
+	static InfantrySpawner_script Infantry()
+	{
+		Make("Player").tag = "Player";
+		Stuff.total_enemies = Stuff.infantry_onscreen = 1;
+		var soldier = Stuff.infantry_1 = Stuff.infantry_2 = Stuff.infantry_3 = Prefab("badguy_stealth_A");
+		soldier.AddComponent<EnemyDamageReceiver>();
+		soldier.AddComponent<Brain>();
+		soldier.AddComponent<in_shadow>();
+		Under(soldier, "gun_aim").AddComponent<Renderer>();
+		Add<spawner_global>("_SuperSpawner").ready = true;
+		var infantry = Add<InfantrySpawner_script>("_SuperSpawner");
+		infantry.spawn_point = Enumerable.Repeat(Make("spawn").transform, 3).ToArray();
+		return infantry;
+	}
+
 	[Fact]
 	public void SniperWalksItsPathThenCountsItsKillFreesItsSlotAndGoes()
 	{
@@ -102,7 +134,7 @@ public class EnemyTests : Scene
 	}
 
 	[Fact]
-	public void HeadAtZeroMarksTheHeadshotOnceForEachKindOfBrain()
+	public void HeadAtZeroMarksTheHeadshotOnceForEachKindOfBrainAndTheBodyGoes()
 	{
 		Make("Player").tag = "Player";
 		Path("roof", new Vector3(0, 10, 20), new Vector3(0, 10, 10));
@@ -133,24 +165,18 @@ public class EnemyTests : Scene
 		Assert.Equal((0, 0), (infantry.enemy_amount, snipers.enemy_amount));
 		Assert.False(heads[1].collider.enabled || heads[2].collider.enabled);
 		Assert.Equal(-80f, heads[0].GetComponent<EnemyHeadDamageReceiver>().hitPoints);
+		// A standing sniper's body goes 2 s later, as a soldier's does.
+		Engine.Run(2.1f);
+		Assert.Null(GameObject.Find("sniper"));
 	}
 
 	[Fact]
-	public void AircraftFliesItsPathThenArmsItsAimGunsAndGrenades()
+	public void AircraftFliesItsPathThenArmsItsAimGunsAndGrenadesAndTurnsToThePlayer()
 	{
-		var player = Make("Player");
-		player.transform.position = new Vector3(0, 2, 0);
+		var heart = Make(Heart);
+		heart.transform.position = new Vector3(0, 2, 0);
 		Path("sky_1", new Vector3(0, 50, 100), new Vector3(0, 30, 40));
-		var prefab = Prefab("aircraft_D");
-		prefab.AddComponent<aircraft_control>();
-		Under(prefab, "aircraft/spaceship_aim").AddComponent<aircraft_aim>().target = player.transform;
-		const string ship = "aircraft/spaceship_aim/ES_SpaceShip/";
-		foreach (string gun in new[] { "gun_shoot1", "gun_shoot2" })
-			Under(prefab, ship + gun).AddComponent<aircraft_fire>().bulletPrefab = Prefab("bullet").transform;
-		foreach (string launcher in new[] { "grenade1", "grenade2" })
-			Under(prefab, ship + launcher).AddComponent<aircraft_fire_grenade>().grenadePrefab = Prefab("grenade").transform;
-
-		var aircraft = (GameObject)Object.Instantiate(prefab, new Vector3(0, 50, 100), Quaternion.identity);
+		var aircraft = (GameObject)Object.Instantiate(Aircraft("aircraft_D"), new Vector3(0, 50, 100), Quaternion.identity);
 		aircraft.GetComponent<aircraft_control>().path_name = "sky_1";
 		var aim = aircraft.transform.Find("aircraft/spaceship_aim");
 		Engine.Run(10f);
@@ -161,16 +187,16 @@ public class EnemyTests : Scene
 		Near(new Vector3(0, 30, 40), aircraft.transform.position);
 		Assert.True(Stuff.take_out_aircraft);
 		Assert.True(aim.GetComponent<aircraft_aim>().ready_to_fire);
-		foreach (string gun in new[] { "gun_shoot1", "gun_shoot2" }) Assert.True(aircraft.transform.Find(ship + gun).GetComponent<aircraft_fire>().ready_to_fire);
-		foreach (string launcher in new[] { "grenade1", "grenade2" }) Assert.True(aircraft.transform.Find(ship + launcher).GetComponent<aircraft_fire_grenade>().ready_to_fire);
-		Near((player.transform.position - aim.position).normalized, aim.forward);
+		foreach (string gun in new[] { "gun_shoot1", "gun_shoot2" }) Assert.True(aircraft.transform.Find(Ship + gun).GetComponent<aircraft_fire>().ready_to_fire);
+		foreach (string launcher in new[] { "grenade1", "grenade2" }) Assert.True(aircraft.transform.Find(Ship + launcher).GetComponent<aircraft_fire_grenade>().ready_to_fire);
+		Near((heart.transform.position - aim.position).normalized, aim.forward);
 		Assert.Equal((2, 2), (Count("bullet(Clone)"), Count("grenade(Clone)")));
 	}
 
 	[Fact]
 	public void MechWalksSlowsAndIdlesFacingAheadWithItsChestOnThePlayerAndFiresWhileReady()
 	{
-		var heart = Make("Player/controlfreakA/controlfreakB/Weapon Camera/heart");
+		var heart = Make(Heart);
 		heart.transform.position = new Vector3(0, 2, -5);
 		Make("Barrier_System/tank_target");
 		Path("ruined_city_path_mech_1", new Vector3(0, 0, 100), new Vector3(0, 0, 20));
@@ -395,5 +421,89 @@ public class EnemyTests : Scene
 		Assert.True(ship.position != new Vector3(0, 40, 100) && ship.position != new Vector3(50, 40, 0));
 		Engine.Run(9f);
 		Near(new Vector3(50, 40, 0), ship.position);
+	}
+
+	[Fact]
+	public void AnAircraftKillWinsAClearAircraftMissionAndABossKillCountsAsABoss()
+	{
+		Stuff.clear_type = "AIRCRAFT";
+		Stuff.clear_total = 1;
+		MissionPlayTests.Mission("CLEAR");
+		Make(Heart);
+		Stuff.boss_prefab = Prefab("boss_alien_soldier_A");
+		Stuff.boss_prefab.AddComponent<EnemyDamageReceiver>();
+		Stuff.boss_prefab.AddComponent<Brain>();
+		var prefab = Aircraft("aircraft_A");
+		prefab.AddComponent<VehicleDamageReceiver>();
+		Under(prefab, "aircraft/hull").AddComponent<Vehicle_TransferDamage>();
+		// As the infantry spawner places the mission's boss.
+		var boss = (GameObject)Object.Instantiate(Stuff.boss_prefab);
+		var aircraft = (GameObject)Object.Instantiate(prefab);
+		Engine.Frame();
+
+		Hit(boss, 1000f);
+		Engine.Run(1f);
+		Assert.Equal((1, 1, 0), (Stuff.level_kills, Stuff.level_boss_kills, Stuff.level_infantry_kills));
+		Assert.False(Stuff.mission_complete);
+		Hit(aircraft.transform.Find("aircraft/hull").gameObject, 1000f);
+		Engine.Frame();
+		Assert.Equal((2, 1, 0), (Stuff.level_kills, Stuff.level_aircraft_kills, Stuff.level_vehicle_kills));
+		Assert.True(Stuff.mission_complete);
+	}
+
+	[Fact]
+	public void ARemoteFactorOfTwoDoublesASoldiersATanksAndAnAircraftsHitPoints()
+	{
+		TagMan.infantry_health_factor = TagMan.tank_health_factor = TagMan.aircraft_health_factor = 2;
+		Infantry();
+		Make(Heart);
+		var tank = Prefab("tank_A");
+		tank.AddComponent<VehicleDamageReceiver>().hitPoints = 500;
+		var aircraft = Aircraft("aircraft_A");
+		aircraft.AddComponent<VehicleDamageReceiver>().hitPoints = 300;
+		tank = (GameObject)Object.Instantiate(tank);
+		aircraft = (GameObject)Object.Instantiate(aircraft);
+		Engine.Run(4.5f);
+		var soldier = GameObject.Find("badguy_stealth_A(Clone)");
+		Assert.Equal((200f, 1000f, 600f), (soldier.GetComponent<EnemyDamageReceiver>().hitPoints, tank.GetComponent<VehicleDamageReceiver>().hitPoints, aircraft.GetComponent<VehicleDamageReceiver>().hitPoints));
+	}
+
+	[Fact]
+	public void AKilledSoldierIsGoneTwoSecondsLater()
+	{
+		var infantry = Infantry();
+		Engine.Run(4.5f);
+		Hit(GameObject.Find("badguy_stealth_A(Clone)"), 100f);
+		Engine.Run(1.9f);
+		Assert.Equal((1, 0), (Stuff.level_infantry_kills, infantry.enemy_amount));
+		Assert.NotNull(GameObject.Find("badguy_stealth_A(Clone)"));
+		Engine.Run(0.2f);
+		Assert.Null(GameObject.Find("badguy_stealth_A(Clone)"));
+	}
+
+	[Fact]
+	public void TwoMechsFromTheSpawnerKeepTheirOwnWalkSpeedsAndAKillCountsAsAMech()
+	{
+		Stuff.location = "ruined_city";
+		Stuff.total_enemies = Stuff.mechs_onscreen = Stuff.mechpath_count = 2;
+		Stuff.mech_wait_time = 1;
+		for (int i = 1; i <= 3; i++) Path("ruined_city_path_mech_" + i, new Vector3(0, 0, 100), new Vector3(0, 0, 20));
+		var prefab = Stuff.mech_1 = Stuff.mech_2 = Stuff.mech_3 = Prefab("mech_A");
+		prefab.AddComponent<VehicleDamageReceiver>();
+		var marker = Under(prefab, "mech_lookat_body");
+		marker.AddComponent<mech_lookat>();
+		Under(prefab, "mech_setup").AddComponent<Animation>();
+		Under(prefab, "mech_setup").AddComponent<mech_control>().lookat_target = marker.transform;
+		Add<spawner_global>("_SuperSpawner").ready = true;
+		Add<MechSpawner_script>("_SuperSpawner").spawn_point = Enumerable.Repeat(Make("spawn").transform, 3).ToArray();
+
+		// The mech on the quicker first path has slowed to a stop; the other still walks at full speed.
+		Engine.Run(36f);
+		var mechs = Object.FindObjectsOfType(typeof(mech_control)).Cast<mech_control>().OrderBy(m => m.path_ID).ToArray();
+		Assert.Equal(2, mechs.Length);
+		Assert.InRange(mechs[0].animation["mech_walk"].speed, 0f, 0.9f);
+		Assert.Equal(1f, mechs[1].animation["mech_walk"].speed);
+		mechs[0].transform.root.SendMessage("ApplyDamage", new object[] { 100f, false });
+		Assert.Equal((1, 1, 0), (Stuff.level_kills, Stuff.level_mech_kills, Stuff.level_vehicle_kills));
 	}
 }

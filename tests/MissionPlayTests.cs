@@ -57,7 +57,7 @@ public class MissionPlayTests : Scene
 	static spawner_global Spawner() { return Add<spawner_global>("_SuperSpawner"); }
 
 	// The mission scene that level_INIT looks up, built as the scene holds it; INIT last, as its Awake finds the rest.
-	static level_INIT Mission(string type)
+	internal static level_INIT Mission(string type)
 	{
 		Stuff.mission_type = type;
 		Stuff.location = "alley";
@@ -259,7 +259,7 @@ public class MissionPlayTests : Scene
 		// A soldier falls; the spawner puts another up in its place.
 		soldiers[0].SendMessage("ApplyDamage", new object[] { 200f, false });
 		Engine.Run(5);
-		Assert.Equal(3, Live<Brain>().Length);
+		Assert.Equal(3, Stuff.total_enemy_spawns);
 		Assert.Equal(2, Live<Brain>().Count(b => !b.is_dead));
 
 		// Two more fall: the last of the total comes, then one every 15 s until the mission ends.
@@ -272,7 +272,7 @@ public class MissionPlayTests : Scene
 		Assert.Equal(5, Stuff.total_enemy_spawns);
 		Stuff.mission_complete = true;
 		Engine.Run(20);
-		Assert.Equal(5, Live<Brain>().Length);
+		Assert.Equal(5, Stuff.total_enemy_spawns);
 	}
 
 	[Fact]

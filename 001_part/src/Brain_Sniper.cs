@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Brain of a standing sniper, on the root beside EnemyDamageReceiver. The head hitbox sets
 /// headshot; a headshot or a body at zero hit points counts the sniper kill once in the mission
-/// totals.
+/// totals and removes the body.
 /// </summary>
 [Serializable]
 public class Brain_Sniper : MonoBehaviour
@@ -41,5 +41,7 @@ public class Brain_Sniper : MonoBehaviour
 		Stuff.level_sniper_kills++;
 		Stuff.level_xp = (int)(Stuff.level_xp + xp_earn);
 		Stuff.level_money_earned = (int)(Stuff.level_money_earned + money_earn);
+		// The body is removed 2 s later, as sniper_control removes a sniper.
+		Destroy(gameObject, 2);
 	}
 }

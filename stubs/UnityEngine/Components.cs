@@ -26,13 +26,14 @@ namespace UnityEngine
 	// Plays the named clip, or the default one (named "") when no name is given.
 	public class Animation : Behaviour
 	{
-		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+		Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public string playing;
 		public AnimationState this[string name] { get { return states.TryGetValue(name, out var s) ? s : states[name] = new AnimationState(); } }
 		public bool Play() { return Play(""); }
 		public bool Play(string name) { playing = name; return true; }
 		public void CrossFade(string name, float fadeLength) { playing = name; }
 		public bool IsPlaying(string name) { return playing == name; }
+		internal override Component CloneComponent() { var a = (Animation)base.CloneComponent(); a.states = new Dictionary<string, AnimationState>(); return a; }
 	}
 
 	public class Texture : Object { }
