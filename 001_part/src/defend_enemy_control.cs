@@ -25,6 +25,11 @@ public class defend_enemy_control : MonoBehaviour
 		Health = (EnemyDamageReceiver)GetComponent(typeof(EnemyDamageReceiver));
 	}
 	
+	public virtual float HitPoints()
+	{
+		return Health.hitPoints;
+	}
+	
 	public virtual void Start()
 	{
 		// The spawner sets path_name right after Instantiate, so it is there by Start.
@@ -34,7 +39,7 @@ public class defend_enemy_control : MonoBehaviour
 	public virtual void Update()
 	{
 		// done makes sure each enemy is counted only once, as a kill or as getting through.
-		if (!(Health.hitPoints > 0) && !done)
+		if (!(HitPoints() > 0) && !done)
 		{
 			done = true;
 			Stuff.defend_kills++;
@@ -50,7 +55,7 @@ public class defend_enemy_control : MonoBehaviour
 		if (!done)
 		{
 			done = true;
-			Stuff.current_enemy_points += Health.hitPoints;
+			Stuff.current_enemy_points += HitPoints();
 			if (last_spawn)
 			{
 				Stuff.defend_last_enemy = true;

@@ -2,59 +2,21 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Walks a DEFEND vehicle along the path DefendSpawner_script gives it. Killed on the way, it adds
-/// to the defend kills; reaching the end, it adds the hit points it still has to the enemy score.
-/// Either way the last spawn of the last wave marks the last enemy done.
+/// Walks a DEFEND vehicle along the path DefendSpawner_script gives it, as defend_enemy_control
+/// walks a soldier, with the hit points of its VehicleDamageReceiver.
 /// </summary>
 [Serializable]
-public class defend_vehicle_control : MonoBehaviour
+public class defend_vehicle_control : defend_enemy_control
 {
-	public VehicleDamageReceiver Health;
-	public string path_name;
-	public bool last_spawn;
-	public float path_time;
-	public bool done;
+	public VehicleDamageReceiver vehicle_health;
 	
-	public defend_vehicle_control()
+	public override void Awake()
 	{
-		path_time = 20.0f;
+		vehicle_health = (VehicleDamageReceiver)GetComponent(typeof(VehicleDamageReceiver));
 	}
 	
-	public virtual void Awake()
+	public override float HitPoints()
 	{
-		Health = (VehicleDamageReceiver)GetComponent(typeof(VehicleDamageReceiver));
-	}
-	
-	public virtual void Start()
-	{
-		// The spawner sets path_name right after Instantiate, so it is there by Start.
-		iTween.MoveTo(gameObject, iTween.Hash("path", iTweenPath.GetPath(path_name), "time", path_time, "easetype", iTween.EaseType.linear, "oncomplete", "PathComplete"));
-	}
-	
-	public virtual void Update()
-	{
-		// done makes sure each enemy is counted only once, as a kill or as getting through.
-		if (!(Health.hitPoints > 0) && !done)
-		{
-			done = true;
-			Stuff.defend_kills++;
-			if (last_spawn)
-			{
-				Stuff.defend_last_enemy = true;
-			}
-		}
-	}
-	
-	public virtual void PathComplete()
-	{
-		if (!done)
-		{
-			done = true;
-			Stuff.current_enemy_points += Health.hitPoints;
-			if (last_spawn)
-			{
-				Stuff.defend_last_enemy = true;
-			}
-		}
+		return vehicle_health.hitPoints;
 	}
 }
