@@ -118,6 +118,13 @@ public class EnemyTests : Scene
 		Engine.Run(0.3f);
 		Assert.Null(GameObject.Find("sniper_A(Clone)"));
 		Assert.Equal(1, Stuff.level_kills);
+
+		// On a sideways path the sniper runs its strafe clip.
+		Path("side", new Vector3(0, 10, 10), new Vector3(10, 10, 10));
+		var side = (GameObject)Object.Instantiate(prefab, new Vector3(0, 10, 10), Quaternion.identity);
+		side.GetComponent<sniper_control>().path_name = "side";
+		Engine.Run(2f);
+		Assert.True(side.transform.Find("sprite").GetComponent<exSpriteAnimation>().IsPlaying("run_R"));
 	}
 
 	// A body with its brain and a head hitbox child.
@@ -165,6 +172,10 @@ public class EnemyTests : Scene
 		Assert.Equal((0, 0), (infantry.enemy_amount, snipers.enemy_amount));
 		Assert.False(heads[1].collider.enabled || heads[2].collider.enabled);
 		Assert.Equal(-80f, heads[0].GetComponent<EnemyHeadDamageReceiver>().hitPoints);
+		// Taken from the pool again, each head is alive and can be hit.
+		foreach (var head in heads) head.SendMessage("OnSpawned");
+		Assert.False(heads[0].GetComponent<EnemyHeadDamageReceiver>().dead || heads[1].GetComponent<EnemyHeadDamageReceiver_Sniper>().dead || heads[2].GetComponent<EnemyHeadDamageReceiver_Sniper_PATH>().dead);
+		Assert.True(heads[1].collider.enabled && heads[2].collider.enabled);
 		// A standing sniper's body goes 2 s later, as a soldier's does.
 		Engine.Run(2.1f);
 		Assert.Null(GameObject.Find("sniper"));

@@ -114,6 +114,11 @@ public class MissionEndTests : Scene
 		Assert.Equal(3 * 13 + 2763, Stuff.mg_bin_array[10]);
 		Assert.Equal((231, 693, 3), (Stuff.mg_player_array[0], Stuff.mg_player_array[10], Stuff.mg_player_array[11]));
 		Assert.Equal(("success", "select", 31), (Stuff.location_00_missions[30], Stuff.location_00_missions[31], Stuff.current_missions[0]));
+		// Daily mission 6 won pays 10 gold, and the 10 reach the save.
+		Stuff.is_daily_mission = true;
+		Stuff.loaded_mission = 6;
+		campaign.ShowStats();
+		Assert.Equal(("10", 13), (Text("gold"), Stuff.mg_player_array[11]));
 
 		// The older endless version: mission level 20 pays 7 gold; the snowbase clear is counted and saved.
 		Application.LoadLevel("mission_end");

@@ -225,6 +225,10 @@ public class WarMapTests : Scene
 		Assert.Equal(48, Active(entries));
 		Assert.False(entries[10].activeSelf);
 		Assert.False(entries[49].activeSelf);
+		// Later frames pass over the hidden entries and still hide a slot that turns to none.
+		Stuff.location_03_missions[20] = "none";
+		Engine.Frame();
+		Assert.False(entries[20].activeSelf);
 	}
 
 	[Fact]

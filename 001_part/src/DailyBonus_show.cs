@@ -33,11 +33,12 @@ public class DailyBonus_show : MonoBehaviour
 	public virtual void  Start()
 	{
 		// Shows the bonus on the day right after the last claim, counting Sunday (0) as the day
-		// after Saturday (6); on the same day it is hidden, and after a gap the streak in slot 69
-		// is reset.
-		if (day_of_week == 0 && (int)Stuff.achievements[67] == 6)
+		// after Saturday (6) and a new year's first day as the day after the last; on the same day
+		// it is hidden, and after a gap the streak in slot 69 is reset.
+		bool next_day = day_of_year - (int)Stuff.achievements[68] <= 1;
+		if (day_of_week == 0 && (int)Stuff.achievements[67] == 6 && next_day)
 			ShowDailyBonus();		
-		else if (day_of_week == (int)Stuff.achievements[67]+1)
+		else if (day_of_week == (int)Stuff.achievements[67]+1 && next_day)
 			ShowDailyBonus();
 		else if (day_of_year == (int)Stuff.achievements[68])
 		{

@@ -123,7 +123,7 @@ public class DefendSpawner_script : MonoBehaviour
 			path_group = UnityEngine.Random.Range(0, 2);
 			time_wait_count = time_wait;
 		}
-		else if (wave_count >= Stuff.defend_wave_enemy_amount && wave_number >= Stuff.defend_max_waves)
+		else if (wave_number >= Stuff.defend_max_waves)
 		{
 			// Every wave has been spawned, so the spawner reports itself empty.
 			empty = true;

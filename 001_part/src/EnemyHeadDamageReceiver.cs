@@ -27,11 +27,12 @@ public class EnemyHeadDamageReceiver : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Pooled respawns bring the health back to the value captured in Start.
+	/// Pooled respawns bring the health back to the value captured in Start, alive again.
 	/// </summary>
 	public virtual void OnSpawned()
 	{
 		hitPoints = hitpoints_max;
+		dead = false;
 	}
 	
 	public virtual void Start()

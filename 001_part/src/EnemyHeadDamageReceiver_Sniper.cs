@@ -28,12 +28,14 @@ public class EnemyHeadDamageReceiver_Sniper : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Pooled respawns bring the health back to the value captured in Start. The collider switched
-	/// off at death is not turned back on here.
+	/// Pooled respawns bring the health back to the value captured in Start, alive again, and turn
+	/// back on the collider switched off at death.
 	/// </summary>
 	public virtual void OnSpawned()
 	{
 		hitPoints = hitpoints_max;
+		dead = false;
+		collider.enabled = true;
 	}
 	
 	public virtual void Start()

@@ -27,12 +27,14 @@ public class EnemyHeadDamageReceiver_Sniper_PATH : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Pooled respawns bring the health back to the value captured in Start. The collider stays off
-	/// after a death.
+	/// Pooled respawns bring the health back to the value captured in Start, alive again, with the
+	/// collider switched off at death turned back on.
 	/// </summary>
 	public virtual void OnSpawned()
 	{
 		hitPoints = hitpoints_max;
+		dead = false;
+		collider.enabled = true;
 	}
 	
 	public virtual void Start()

@@ -47,7 +47,7 @@ public class achievement_share : MonoBehaviour
             screenshot_steps = 2;
         }
         // CaptureScreenshot writes the file later, so step 2 polls until it exists.
-        if(screenshot_steps == 2 && EasySave.fileExists("someScreenshot.png")){
+        if(screenshot_steps == 2 && EasySave.fileExists(screenshotFilename)){
             StartCoroutine(ShareScreenshot());
             screenshot_steps = 3;
         }
@@ -67,7 +67,7 @@ public class achievement_share : MonoBehaviour
         byte[] imageBytes = System.IO.File.ReadAllBytes(path);
         Facebook.instance.postImage(imageBytes, "Screenshot from Enemy Strike", new System.Action<string, object>(ImagePosted));
         yield return new WaitForSeconds(0.8f);
-        EasySave.deleteFile("someScreenshot.png");
+        EasySave.deleteFile(screenshotFilename);
     }
 
     public void ImagePosted(string error, object result) {

@@ -147,7 +147,7 @@ public class anim_player_Sniper_PATH : MonoBehaviour
 							R45_to_stop = false;
 							ex_SpriteAnimation.Play("run_to_stop");
 						}
-						if (controller.velocity.z == 0)
+						if ((controller.velocity.z == 0) && (controller.velocity.x == 0))
 						{
 							// The idle clip waits until every stop transition has finished and
 							// vertical velocity is zero. It also clears playing_slowdown, which
@@ -195,7 +195,8 @@ public class anim_player_Sniper_PATH : MonoBehaviour
 			}
 			else
 			{
-				if (!(Mathf.Abs(controller.velocity.z) / Mathf.Abs(controller.velocity.x) >= 0))
+				// A zero ratio is a sideways move: z at zero with x not.
+				if (Mathf.Abs(controller.velocity.z) / Mathf.Abs(controller.velocity.x) >= 0)
 				{
 					if ((controller.velocity.x > 0) && ex_SpriteAnimation.IsPlaying("run_forward"))
 					{

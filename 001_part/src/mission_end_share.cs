@@ -40,7 +40,7 @@ public class mission_end_share : MonoBehaviour
             screenshot_steps = 2;
         }
         // Polls because the screenshot file is written after CaptureScreenshot returns.
-        if(screenshot_steps == 2 && EasySave.fileExists("someScreenshot.png")){
+        if(screenshot_steps == 2 && EasySave.fileExists(screenshotFilename)){
             StartCoroutine(ShareScreenshot());
             screenshot_steps = 3;
         }
@@ -69,7 +69,7 @@ public class mission_end_share : MonoBehaviour
         byte[] imageBytes = System.IO.File.ReadAllBytes(path);
         Facebook.instance.postImage(imageBytes, "Screenshot from Enemy Strike", new System.Action<string, object>(ImagePosted));
         yield return new WaitForSeconds(0.8f);
-        EasySave.deleteFile("someScreenshot.png");
+        EasySave.deleteFile(screenshotFilename);
     }
 
     public void ImagePosted(string error, object result) {

@@ -245,13 +245,13 @@ public class mission_end_updater : MonoBehaviour
 		Stuff.mg_player_array[9] += Stuff.level_boss_kills;
 		Stuff.mg_player_array[14] += Stuff.level_medkits_used;
 		Stuff.mg_player_array[15] += Stuff.level_airstrikes_used;
-		// Only rewards of 0–5 reach the saved gold, and only for a completed mission. A larger
+		// Only rewards of 0–10 reach the saved gold, and only for a completed mission. A larger
 		// value is reset to 0 and nothing is added.
-		if (Stuff.gold_reward > 5)
+		if (Stuff.gold_reward > 10)
 		{
 			Stuff.gold_reward = 0;
 		}
-		else if (Stuff.gold_reward <= 5 && Stuff.mission_complete && !Stuff.mission_failed)
+		else if (Stuff.gold_reward <= 10 && Stuff.mission_complete && !Stuff.mission_failed)
 		{
 			// Slot 7's old value is kept in memory before slot 7 is overwritten, because slot 10's
 			// new value is derived from it. Reversing these assignments would compute slot 10 from
@@ -541,11 +541,12 @@ public class mission_end_updater : MonoBehaviour
 				switch (location)
 				{
 				case "airbase":
-					// A first failure marks the mission failed and keeps it as the area's current
-					// mission. In this area the next entry is left untouched.
+					// A first failure marks the mission failed, yet still opens the next one, and
+					// keeps it as the area's current mission.
 					if (Stuff.location_00_missions[Stuff.loaded_mission] == "select")
 					{
 						Stuff.location_00_missions[Stuff.loaded_mission] = "failed";
+						Stuff.location_00_missions[Stuff.loaded_mission + 1] = "select";
 						Stuff.current_missions[0] = Stuff.loaded_mission;
 					}
 					else if (Stuff.location_00_missions[Stuff.loaded_mission] == "failed" || Stuff.location_00_missions[Stuff.loaded_mission] == "success")

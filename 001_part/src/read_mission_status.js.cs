@@ -26,9 +26,13 @@ public class read_mission_status : MonoBehaviour
                 {
                     // Slot i maps to the object mission_(i+1); slot 0 hides mission_1.
                     this.mission_name = RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_stats/UIPanel_missionlog/ruined_city/mission_", (i + 1));
-                    // GameObject.Find skips inactive objects, so on later frames this line
-                    // receives null for entries already hidden.
-                    GameObject.Find(this.mission_name).SetActiveRecursively(false);
+                    // GameObject.Find skips inactive objects, so on later frames it returns null
+                    // for entries already hidden, and those are passed over.
+                    GameObject entry = GameObject.Find(this.mission_name);
+                    if (entry != null)
+                    {
+                        entry.SetActiveRecursively(false);
+                    }
                 }
             }
         }

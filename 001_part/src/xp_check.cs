@@ -97,7 +97,7 @@ public class xp_check : MonoBehaviour
 		else if (Stuff.mg_player_array[0] >= 30800 && Stuff.mg_player_array[0] < 39500)
 		{
 			Stuff.player_level = 8;
-			xp_to_next_level = 8800;
+			xp_to_next_level = 8700;
 			current_xp = (Stuff.mg_player_array[0] - 30800);
 		}
 		else if (Stuff.mg_player_array[0] >= 39500 && Stuff.mg_player_array[0] < 49500)
