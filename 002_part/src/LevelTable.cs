@@ -1,5 +1,3 @@
-using UnityScript.Lang;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 [System.Serializable]
@@ -299,7 +297,7 @@ public partial class LevelTable : MonoBehaviour
     /// length is stored in the asset. The constructor also runs outside the normal Awake/Start
     /// order, so it only allocates arrays and touches no other object or Unity API.
     /// </summary>
-    public LevelTable() : base()
+    public LevelTable()
     {
         // Every per-slot array in every group gets the same length, 100, so index i stays valid
         // across all columns of a group. If the size changes, it has to change for all of them
