@@ -1,5 +1,5 @@
 // Stand-in for the ValneRo plugin's Reward type, named by the RewardTriggerHandler delegate in
-// 003_ValneRo/src/RequestTypes.cs. The rest of the plugin is absent and nothing reads a reward's
+// src/ValneRo/RequestTypes.cs. The rest of the plugin is absent and nothing reads a reward's
 // members, so it has none.
 namespace ValneRo
 {
