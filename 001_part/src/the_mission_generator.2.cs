@@ -34,7 +34,7 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour {
                     // GetComponent on that null reference throws. So the map window and the label
                     // under location_0i must be active when this runs, and renaming any object
                     // along the path breaks the lookup.
-                    boss_label = ((UILabel)UnityEngine.GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + i + "/Label").GetComponent(typeof(UILabel))) as UILabel;
+                    boss_label = (UILabel)UnityEngine.GameObject.Find("UI_Root/Camera/Anchor/Window_Root/UIPanel (Clipped View)/UIGrid/location_0" + i + "/Label").GetComponent(typeof(UILabel));
                     // The caption is fetched by the key MAP_BOSSATTACK through Language.Get rather
                     // than written here. Changing the wording means changing the entry for that
                     // key.
