@@ -18,10 +18,10 @@ public class Daily_Mission_Selector : MonoBehaviour
 	public virtual void  Awake()
 	{
 		// These full scene paths must match the NGUI hierarchy, or Find returns null.
-		title = ((UILabel)((UnityEngine.GameObject)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_title")).GetComponent(typeof(UILabel)));
-		description = ((UILabel)((UnityEngine.GameObject)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_description")).GetComponent(typeof(UILabel)));
-		button_label = ((UILabel)((Component)this.transform.Find("Label")).GetComponent(typeof(UILabel)));
-		DM_generator = ((DailyMissions_Generator)((UnityEngine.GameObject)GameObject.Find("DailyMissions")).GetComponent(typeof(DailyMissions_Generator)));
+		title = (UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_title").GetComponent(typeof(UILabel));
+		description = (UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_description").GetComponent(typeof(UILabel));
+		button_label = (UILabel)this.transform.Find("Label").GetComponent(typeof(UILabel));
+		DM_generator = (DailyMissions_Generator)GameObject.Find("DailyMissions").GetComponent(typeof(DailyMissions_Generator));
 	}
 
 	public virtual void  Start()

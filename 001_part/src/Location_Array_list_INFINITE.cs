@@ -24,7 +24,7 @@ public class Location_Array_list_INFINITE : MonoBehaviour
 
 	public virtual void  Awake()
 	{
-		MG = ((The_Mission_Generator)((UnityEngine.GameObject)GameObject.Find("MISSION_GENERATOR")).GetComponent(typeof(The_Mission_Generator)));
+		MG = (The_Mission_Generator)GameObject.Find("MISSION_GENERATOR").GetComponent(typeof(The_Mission_Generator));
 	}
 
 	public virtual void  Start()

@@ -20,10 +20,10 @@ public class Mission_Selector : MonoBehaviour
 
 	public virtual void  Awake()
 	{
-		title = ((UILabel)((UnityEngine.GameObject)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_title")).GetComponent(typeof(UILabel)));
-		description = ((UILabel)((UnityEngine.GameObject)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_description")).GetComponent(typeof(UILabel)));
-		button_label = ((UILabel)((Component)this.transform.Find("Label")).GetComponent(typeof(UILabel)));
-		MG = ((The_Mission_Generator)((UnityEngine.GameObject)GameObject.Find("MISSION_GENERATOR")).GetComponent(typeof(The_Mission_Generator)));
+		title = (UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_title").GetComponent(typeof(UILabel));
+		description = (UILabel)GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_mission/mission_description").GetComponent(typeof(UILabel));
+		button_label = (UILabel)this.transform.Find("Label").GetComponent(typeof(UILabel));
+		MG = (The_Mission_Generator)GameObject.Find("MISSION_GENERATOR").GetComponent(typeof(The_Mission_Generator));
 		// The button location_0N holds the generator's mission N, as BossMission finds it.
 		mission_ID = int.Parse(gameObject.name.Replace("location_0", ""));
 	}
