@@ -35,12 +35,12 @@ public class DailyBonus_show : MonoBehaviour
 		// Shows the bonus on the day right after the last claim, counting Sunday (0) as the day
 		// after Saturday (6) and a new year's first day as the day after the last; on the same day
 		// it is hidden, and after a gap the streak in slot 69 is reset.
-		bool next_day = day_of_year - (int)Stuff.achievements[68] <= 1;
-		if (day_of_week == 0 && (int)Stuff.achievements[67] == 6 && next_day)
+		bool next_day = day_of_year - Stuff.achievements[68] <= 1;
+		if (day_of_week == 0 && Stuff.achievements[67] == 6 && next_day)
 			ShowDailyBonus();		
-		else if (day_of_week == (int)Stuff.achievements[67]+1 && next_day)
+		else if (day_of_week == Stuff.achievements[67]+1 && next_day)
 			ShowDailyBonus();
-		else if (day_of_year == (int)Stuff.achievements[68])
+		else if (day_of_year == Stuff.achievements[68])
 		{
 			this.transform.localPosition = new UnityEngine.Vector3(1000, 1500, -20);
 			Stuff.is_new_day = false;
@@ -49,7 +49,7 @@ public class DailyBonus_show : MonoBehaviour
 			Stuff.achievements[69] = 0;
 		
 		// A streak of 0, after a reset or on first run, also shows the bonus.
-		if ((int)Stuff.achievements[69] == 0)
+		if (Stuff.achievements[69] == 0)
 			ShowDailyBonus();
 	
 	}
@@ -67,15 +67,15 @@ public class DailyBonus_show : MonoBehaviour
 			Stuff.achievements[68] = day_of_year;
 			// Advances the streak by one and holds it at 5: 0 becomes 1, 3 becomes 4, and 5 or
 			// more stays 5.
-			if ((int)Stuff.achievements[69] >= 1 && (int)Stuff.achievements[69] <= 4)
-				Stuff.achievements[69] = (int)Stuff.achievements[69]+1;
-			else if ((int)Stuff.achievements[69] == 0)
+			if (Stuff.achievements[69] >= 1 && Stuff.achievements[69] <= 4)
+				Stuff.achievements[69] = Stuff.achievements[69]+1;
+			else if (Stuff.achievements[69] == 0)
 				Stuff.achievements[69] = 1;
-			else if ((int)Stuff.achievements[69] >= 5)
+			else if (Stuff.achievements[69] >= 5)
 				Stuff.achievements[69] = 5;
 			// Shows the highlight for the current streak day and the plain background for every
 			// other day; a scale of 0 hides a tile.
-			switch ((int)Stuff.achievements[69])
+			switch (Stuff.achievements[69])
 			{
 				case 1:
 					day1_highlight.localScale = new UnityEngine.Vector2(140, 240);

@@ -36,9 +36,9 @@ public class Daily_Mission_Selector : MonoBehaviour
 	/// </summary>
 	public virtual void  OnClick()
 	{
-		Stuff.location = (string)Stuff.daily_location_array[mission_ID];
+		Stuff.location = Stuff.daily_location_array[mission_ID];
 		
-		string temp_enemy = (string)DM_generator.type_mission[mission_ID];
+		string temp_enemy = DM_generator.type_mission[mission_ID];
 		
 		switch (temp_enemy)
 		{
@@ -48,7 +48,7 @@ public class Daily_Mission_Selector : MonoBehaviour
 		case "CLEAR":
 			
 			// A clear type outside the four listed keeps the previous target text.
-			string clear_type_temp = (string)DM_generator.clear_type_mission[mission_ID];
+			string clear_type_temp = DM_generator.clear_type_mission[mission_ID];
 			if (clear_type_temp == "SNIPER") 
 				title_target_type = Language.Get("MAP_SNIPERS");
 			else if (clear_type_temp == "VEHICLE") 
@@ -73,7 +73,7 @@ public class Daily_Mission_Selector : MonoBehaviour
 		
 		// For example, "<daily missions> 2:   <eliminate>" for mission index 1.
 		title.text = (Language.Get("MAP_SIDEBAR_DAILYMISSIONS")+" "+(mission_ID+1)+":   "+title_type);
-		description.text = (string)DM_generator.decription_mission_all[mission_ID];
+		description.text = DM_generator.decription_mission_all[mission_ID];
 		Stuff.mission_title = title.text;
 		Stuff.loaded_mission = mission_ID;
 		Stuff.mission_type = DM_generator.type_mission[mission_ID];
@@ -88,24 +88,24 @@ public class Daily_Mission_Selector : MonoBehaviour
 		Stuff.aircraft_onscreen = DM_generator.aircraft_onscreen_mission[mission_ID];
 		Stuff.mechs_onscreen = DM_generator.mech_onscreen_mission[mission_ID];
 		
-		Stuff.infantry_1 = (GameObject)DM_generator.infantry_1_mission[mission_ID];
-		Stuff.infantry_2 = (GameObject)DM_generator.infantry_2_mission[mission_ID];
-		Stuff.infantry_3 = (GameObject)DM_generator.infantry_3_mission[mission_ID];
-		Stuff.sniper_1 = (GameObject)DM_generator.sniper_1_mission[mission_ID];
-		Stuff.sniper_2 = (GameObject)DM_generator.sniper_2_mission[mission_ID];
-		Stuff.sniper_3 = (GameObject)DM_generator.sniper_3_mission[mission_ID];
-		Stuff.vehicle_1 = (GameObject)DM_generator.vehicle_1_mission[mission_ID];
-		Stuff.vehicle_2 = (GameObject)DM_generator.vehicle_2_mission[mission_ID];
-		Stuff.vehicle_3 = (GameObject)DM_generator.vehicle_3_mission[mission_ID];
-		Stuff.aircraft_1 = (GameObject)DM_generator.aircraft_1_mission[mission_ID];
-		Stuff.aircraft_2 = (GameObject)DM_generator.aircraft_2_mission[mission_ID];
-		Stuff.aircraft_3 = (GameObject)DM_generator.aircraft_3_mission[mission_ID];
-		Stuff.mech_1 = (GameObject)DM_generator.mech_1_mission[mission_ID];
-		Stuff.mech_2 = (GameObject)DM_generator.mech_2_mission[mission_ID];
-		Stuff.mech_3 = (GameObject)DM_generator.mech_3_mission[mission_ID];
+		Stuff.infantry_1 = DM_generator.infantry_1_mission[mission_ID];
+		Stuff.infantry_2 = DM_generator.infantry_2_mission[mission_ID];
+		Stuff.infantry_3 = DM_generator.infantry_3_mission[mission_ID];
+		Stuff.sniper_1 = DM_generator.sniper_1_mission[mission_ID];
+		Stuff.sniper_2 = DM_generator.sniper_2_mission[mission_ID];
+		Stuff.sniper_3 = DM_generator.sniper_3_mission[mission_ID];
+		Stuff.vehicle_1 = DM_generator.vehicle_1_mission[mission_ID];
+		Stuff.vehicle_2 = DM_generator.vehicle_2_mission[mission_ID];
+		Stuff.vehicle_3 = DM_generator.vehicle_3_mission[mission_ID];
+		Stuff.aircraft_1 = DM_generator.aircraft_1_mission[mission_ID];
+		Stuff.aircraft_2 = DM_generator.aircraft_2_mission[mission_ID];
+		Stuff.aircraft_3 = DM_generator.aircraft_3_mission[mission_ID];
+		Stuff.mech_1 = DM_generator.mech_1_mission[mission_ID];
+		Stuff.mech_2 = DM_generator.mech_2_mission[mission_ID];
+		Stuff.mech_3 = DM_generator.mech_3_mission[mission_ID];
 		Stuff.total_enemies = DM_generator.total_enemies_mission[mission_ID];
 		Stuff.time = (int)DM_generator.time_mission[mission_ID];
-		Stuff.clear_type = (string)DM_generator.clear_type_mission[mission_ID];
+		Stuff.clear_type = DM_generator.clear_type_mission[mission_ID];
 		Stuff.clear_total = DM_generator.clear_total_mission[mission_ID];
 		Stuff.defend_enemy_1 = DM_generator.defend_enemy_1_mission[mission_ID];
 		Stuff.defend_enemy_2 = DM_generator.defend_enemy_2_mission[mission_ID];

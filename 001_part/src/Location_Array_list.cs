@@ -20,34 +20,34 @@ public class Location_Array_list : MonoBehaviour
 	/// </summary>
 	public virtual void  Start()
 	{
-		if((string)Stuff.location_00_missions[49] == "success" && (string)Stuff.location_00_missions[50] == "locked") Stuff.location_00_missions[50] = "select";
-		if((string)Stuff.location_01_missions[49] == "success" && (string)Stuff.location_01_missions[50] == "locked") Stuff.location_01_missions[50] = "select";
-		if((string)Stuff.location_02_missions[49] == "success" && (string)Stuff.location_02_missions[50] == "locked") Stuff.location_02_missions[50] = "select";
-		if((string)Stuff.location_03_missions[49] == "success" && (string)Stuff.location_03_missions[50] == "locked") Stuff.location_03_missions[50] = "select";
-		if((string)Stuff.location_04_missions[49] == "success" && (string)Stuff.location_04_missions[50] == "locked") Stuff.location_04_missions[50] = "select";
+		if(Stuff.location_00_missions[49] == "success" && Stuff.location_00_missions[50] == "locked") Stuff.location_00_missions[50] = "select";
+		if(Stuff.location_01_missions[49] == "success" && Stuff.location_01_missions[50] == "locked") Stuff.location_01_missions[50] = "select";
+		if(Stuff.location_02_missions[49] == "success" && Stuff.location_02_missions[50] == "locked") Stuff.location_02_missions[50] = "select";
+		if(Stuff.location_03_missions[49] == "success" && Stuff.location_03_missions[50] == "locked") Stuff.location_03_missions[50] = "select";
+		if(Stuff.location_04_missions[49] == "success" && Stuff.location_04_missions[50] == "locked") Stuff.location_04_missions[50] = "select";
 		
 		// A finished final mission (69) marks the location with 1000, which stops the scan below
 		// from choosing another mission there.
-		if ((string)Stuff.location_00_missions[69] == "success" || (string)Stuff.location_00_missions[69] == "failed") Stuff.current_missions[0] = 1000;
-		if ((string)Stuff.location_01_missions[69] == "success" || (string)Stuff.location_01_missions[69] == "failed") Stuff.current_missions[1] = 1000;
+		if (Stuff.location_00_missions[69] == "success" || Stuff.location_00_missions[69] == "failed") Stuff.current_missions[0] = 1000;
+		if (Stuff.location_01_missions[69] == "success" || Stuff.location_01_missions[69] == "failed") Stuff.current_missions[1] = 1000;
 
-		if ((string)Stuff.location_02_missions[69] == "success" || (string)Stuff.location_02_missions[69] == "failed") Stuff.current_missions[2] = 1000;
-		if ((string)Stuff.location_03_missions[69] == "success" || (string)Stuff.location_03_missions[69] == "failed") Stuff.current_missions[3] = 1000;
-		if ((string)Stuff.location_04_missions[69] == "success" || (string)Stuff.location_04_missions[69] == "failed") Stuff.current_missions[4] = 1000;
-		if ((string)Stuff.location_05_missions[69] == "success" || (string)Stuff.location_05_missions[69] == "failed") Stuff.current_missions[5] = 1000;
-		if ((string)Stuff.location_06_missions[69] == "success" || (string)Stuff.location_06_missions[69] == "failed") Stuff.current_missions[6] = 1000;
+		if (Stuff.location_02_missions[69] == "success" || Stuff.location_02_missions[69] == "failed") Stuff.current_missions[2] = 1000;
+		if (Stuff.location_03_missions[69] == "success" || Stuff.location_03_missions[69] == "failed") Stuff.current_missions[3] = 1000;
+		if (Stuff.location_04_missions[69] == "success" || Stuff.location_04_missions[69] == "failed") Stuff.current_missions[4] = 1000;
+		if (Stuff.location_05_missions[69] == "success" || Stuff.location_05_missions[69] == "failed") Stuff.current_missions[5] = 1000;
+		if (Stuff.location_06_missions[69] == "success" || Stuff.location_06_missions[69] == "failed") Stuff.current_missions[6] = 1000;
 		
 		// The last "select" entry among the 70 wins, so the highest selectable mission becomes the
 		// current one.
 		for (int j = 0; j < 70; j++)
 		{
-			if ((string)Stuff.location_00_missions[j] == "select" && Stuff.current_missions[0] != 1000) Stuff.current_missions[0] = j;
-			if ((string)Stuff.location_01_missions[j] == "select" && Stuff.current_missions[1] != 1000) Stuff.current_missions[1] = j;			
-			if ((string)Stuff.location_02_missions[j] == "select" && Stuff.current_missions[2] != 1000) Stuff.current_missions[2] = j;
-			if ((string)Stuff.location_03_missions[j] == "select" && Stuff.current_missions[3] != 1000) Stuff.current_missions[3] = j;
-			if ((string)Stuff.location_04_missions[j] == "select" && Stuff.current_missions[4] != 1000) Stuff.current_missions[4] = j;	
-			if ((string)Stuff.location_05_missions[j] == "select" && Stuff.current_missions[5] != 1000) Stuff.current_missions[5] = j;
-			if ((string)Stuff.location_06_missions[j] == "select" && Stuff.current_missions[6] != 1000) Stuff.current_missions[6] = j;	
+			if (Stuff.location_00_missions[j] == "select" && Stuff.current_missions[0] != 1000) Stuff.current_missions[0] = j;
+			if (Stuff.location_01_missions[j] == "select" && Stuff.current_missions[1] != 1000) Stuff.current_missions[1] = j;			
+			if (Stuff.location_02_missions[j] == "select" && Stuff.current_missions[2] != 1000) Stuff.current_missions[2] = j;
+			if (Stuff.location_03_missions[j] == "select" && Stuff.current_missions[3] != 1000) Stuff.current_missions[3] = j;
+			if (Stuff.location_04_missions[j] == "select" && Stuff.current_missions[4] != 1000) Stuff.current_missions[4] = j;	
+			if (Stuff.location_05_missions[j] == "select" && Stuff.current_missions[5] != 1000) Stuff.current_missions[5] = j;
+			if (Stuff.location_06_missions[j] == "select" && Stuff.current_missions[6] != 1000) Stuff.current_missions[6] = j;	
 		}
 		//Selects [missions_shown] amount of random missions.
 		for(i=0; i<(missions_shown); i++){

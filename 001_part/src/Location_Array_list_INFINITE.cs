@@ -56,9 +56,9 @@ public class Location_Array_list_INFINITE : MonoBehaviour
 		for (count = 0; count < location_ID.Length; count++)
 		if (location_ID[count] == 1)
 		{
-			if ((int)MG.mission_difficulty[count] == 0)
+			if (MG.mission_difficulty[count] == 0)
 				easy_mission_on = true;
-			else if ((int)MG.mission_difficulty[count] == 2)
+			else if (MG.mission_difficulty[count] == 2)
 				hard_mission_on = true;
 		}
 		
@@ -70,14 +70,14 @@ public class Location_Array_list_INFINITE : MonoBehaviour
 		{
 			// The first unpicked easy mission is added and the first picked hard mission is
 			// removed, so the count shown stays the same.
-			if (location_ID[i] == 0 && easy_mission_found == false && (int)MG.mission_difficulty[i] == 0)
+			if (location_ID[i] == 0 && easy_mission_found == false && MG.mission_difficulty[i] == 0)
 			{
 				location_ID[i] = 1;
 				easy_mission_found = true;
 				easy_mission_on = true;
 			}
 			
-			if (location_ID[i] == 1 && hard_mission_found == false && (int)MG.mission_difficulty[i] == 2) //if the first mission found is hard, remove it and go look for an easier one								
+			if (location_ID[i] == 1 && hard_mission_found == false && MG.mission_difficulty[i] == 2) //if the first mission found is hard, remove it and go look for an easier one								
 			{
 				location_ID[i] = 0;
 				hard_mission_found = true;			

@@ -97,9 +97,9 @@ public class MechSpawner_script : MonoBehaviour
 
 			enemy_spawned = ((GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity));
 		
-			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_name = (string)path_name[path_select];
+			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_name = path_name[path_select];
 			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_ID = path_select;
-			((mech_lookat)(enemy_spawned.transform.Find("mech_lookat_body")).GetComponent(typeof(mech_lookat))).path_name = (string)path_name[path_select];
+			((mech_lookat)(enemy_spawned.transform.Find("mech_lookat_body")).GetComponent(typeof(mech_lookat))).path_name = path_name[path_select];
 			((mech_lookat)(enemy_spawned.transform.Find("mech_lookat_body")).GetComponent(typeof(mech_lookat))).path_ID = path_select;
 			// Marks the path as taken so the next spawn picks another one.
 			path_occupied[path_select] = true;
