@@ -30,7 +30,7 @@ public class MechSpawner_script : MonoBehaviour
 	/// </summary>
 	public virtual void  Awake()
 	{
-		spawnerglobal = ((spawner_global)(this).GetComponent(typeof(spawner_global)));
+		spawnerglobal = (spawner_global)GetComponent(typeof(spawner_global));
 		time_wait_count = Stuff.mech_wait_time;
 	}
 	
@@ -95,7 +95,7 @@ public class MechSpawner_script : MonoBehaviour
        			break;
        		}
 
-			enemy_spawned = ((GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity));
+			enemy_spawned = ((GameObject)UnityEngine.Object.Instantiate(enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity));
 		
 			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_name = path_name[path_select];
 			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_ID = path_select;

@@ -12,7 +12,7 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 	public virtual void Start() {
 		// The damage receiver is looked up on the root, so this hit zone can sit on any child of
 		// the vehicle.
-		this.tank_hitpoints = (((object)((VehicleDamageReceiver)(((Component)(((Component)(this)).transform).root)).GetComponent(typeof(VehicleDamageReceiver))))) as VehicleDamageReceiver;
+		this.tank_hitpoints = (VehicleDamageReceiver)this.transform.root.GetComponent(typeof(VehicleDamageReceiver));
 	}
 	
 	/// <summary>
@@ -25,7 +25,7 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 				this.playerObject = GameObject.FindWithTag("Player");
 			}
 			if(this.useHitEffect) {
-				((GameObject)this.playerObject).BroadcastMessage("HitEffect");
+				this.playerObject.BroadcastMessage("HitEffect");
 			}
 		}
 		// The hit effect still flashes on a dead vehicle, but no damage is forwarded once the root
@@ -35,7 +35,7 @@ public class Vehicle_TransferDamage : MonoBehaviour {
 		}
 		float hitForce;
 		hitForce = RuntimeServices.UnboxSingle(Arr[0]);
-		((Component)(((Component)(this)).transform).root).SendMessage("ApplyDamage",Arr,SendMessageOptions.DontRequireReceiver);
+		this.transform.root.SendMessage("ApplyDamage",Arr,SendMessageOptions.DontRequireReceiver);
 	}
 	public virtual void Main() {
 	}

@@ -235,7 +235,7 @@ public class Video_control : MonoBehaviour
         }
         // Moves the reward panel into view.
         this.video_ad_panel.transform.localPosition = new Vector3(100, -20, -45);
-        ((Component)this).audio.Play();
+        this.audio.Play();
         // Step 4 marks the prize as awarded.
         Stuff.vungle_step = 4;
     }
