@@ -66,8 +66,8 @@ public class InfantrySpawner_script : MonoBehaviour
 	public virtual void Awake()
 	{
 		// Random.Range with int bounds excludes the maximum, so the index always fits the array.
-		enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)enemy));
-		spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)spawn_point));
+		enemy_select = UnityEngine.Random.Range(0, Extensions.get_length(enemy));
+		spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length(spawn_point));
 		time_wait_count = time_wait;
 		spawnerglobal = base.GetComponent(typeof(spawner_global)) as spawner_global;
 		// Resets the shared spawn counter, so the spawn count of a mission starts at zero each
@@ -111,8 +111,8 @@ public class InfantrySpawner_script : MonoBehaviour
 				can_play_audio = false;
 			}
 			time_wait_count = time_wait;
-			enemy_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)enemy));
-			spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length((Array)spawn_point));
+			enemy_select = UnityEngine.Random.Range(0, Extensions.get_length(enemy));
+			spawn_point_select = UnityEngine.Random.Range(0, Extensions.get_length(spawn_point));
 			// Integer division: with 30 total enemies the boss appears on the first spawn after 10
 			// spawns.
 			if (Stuff.mission_type == "BOSS" && Stuff.total_enemy_spawns > Stuff.total_enemies / 3 && !boss_spawned)

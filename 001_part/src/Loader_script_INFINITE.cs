@@ -30,7 +30,7 @@ public partial class Loader_script_INFINITE : MonoBehaviour
 	public virtual void RefreshMissionLog()
 	{
 		mission_stats_updated = false;
-		for (int i = 0; i < Extensions.get_length((Array)Stuff.daily_missions); i++)
+		for (int i = 0; i < Extensions.get_length(Stuff.daily_missions); i++)
 		{
 			string text = Stuff.daily_missions[i];
 			if (text == "select")
@@ -86,7 +86,7 @@ public partial class Loader_script_INFINITE : MonoBehaviour
 			}
 			// The check runs on the last pass only, after every button is set; with no daily
 			// missions it never runs.
-			if (i == Extensions.get_length((Array)Stuff.daily_missions) - 1)
+			if (i == Extensions.get_length(Stuff.daily_missions) - 1)
 			{
 				CheckDailyMissions();
 			}

@@ -68,14 +68,14 @@ public class weapon_ammo_NGUI : MonoBehaviour
                     // With ammoLeft = 12 this gives "12". Unlimited ammo replaces the count with
                     // the word alone.
                     if (!Stuff.unlimited_ammo_used)
-                        label.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)gun_script.ammoLeft);
+                        label.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, gun_script.ammoLeft);
                     else if (Stuff.unlimited_ammo_used)
                         label.text = "UNLIMITED";
                 }
                 else if (!Stuff.unlimited_ammo_used)
-                    label.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)gun_script.ammoLeft, "/"), (object)gun_script.clips);
+                    label.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(gun_script.ammoLeft, "/"), gun_script.clips);
                 else if (Stuff.unlimited_ammo_used)
-                    label.text = Boo.Lang.Runtime.RuntimeServices.op_Addition((object)gun_script.ammoLeft, "/ULTD");
+                    label.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(gun_script.ammoLeft, "/ULTD");
             }
             else
                 label.text = string.Empty;
