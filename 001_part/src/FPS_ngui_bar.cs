@@ -23,9 +23,8 @@ public class FPS_ngui_bar : MonoBehaviour
 	{
 		timeleft = updateInterval;
 		
-		int temp = 75;
 		UnityEngine.Vector3 _localScale = this.transform.localScale;
-		_localScale.x = temp;
+		_localScale.x = 75;
 		this.transform.localScale = _localScale;
 	}
 	
@@ -41,15 +40,13 @@ public class FPS_ngui_bar : MonoBehaviour
 		if (!((timeleft > 0))) {
 			// Two units of width per frame per second: 30 FPS gives 60, and the width is capped at
 			// 400 (200 FPS).
-			float temp = (accum / frames) * 2.0f;
 			UnityEngine.Vector3 _localScale2 = this.transform.localScale;
-			_localScale2.x = temp;
+			_localScale2.x = (accum / frames) * 2.0f;
 			this.transform.localScale = _localScale2;
 			if (this.transform.localScale.x > 400)
 			{
-				int temp2 = 400;				
 				UnityEngine.Vector3 _localScale3 = this.transform.localScale;
-				_localScale3.x = temp2;
+				_localScale3.x = 400;
 				this.transform.localScale = _localScale3;
 			}
 			timeleft = updateInterval;

@@ -51,8 +51,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
 		hitPoints -= damage;
 		if (!(hitPoints > 0))
 		{
-			ParticleEmitter em;
-			em = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
+			ParticleEmitter em = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
 			if ((bool)em)
 			{
 				em.emit = true;
@@ -84,8 +83,7 @@ public class GrenadeDamageReceiver : MonoBehaviour
 			dead.rigidbody.velocity = rigidbody.velocity;
 			dead.angularVelocity = rigidbody.angularVelocity;
 		}
-		ParticleEmitter em;
-		em = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
+		ParticleEmitter em = (ParticleEmitter)GetComponentInChildren(typeof(ParticleEmitter));
 		if ((bool)em)
 		{
 			em.emit = false;

@@ -107,9 +107,7 @@ public class Tutorial_Airstrike : MonoBehaviour {
 			
 		// The damage lands once the first run over all positions ends, not at the last bomb.
 		if(missle_run_count >= 1 && onscreen_dead == false){
-			GameObject[] enemies_on_screen;
-			enemies_on_screen = null;
-			enemies_on_screen = GameObject.FindGameObjectsWithTag ("Enemy");
+			GameObject[] enemies_on_screen = GameObject.FindGameObjectsWithTag ("Enemy");
 		
 			foreach (GameObject enemy in enemies_on_screen) {
 				enemy.SendMessageUpwards("ApplyDamage", sendArray, SendMessageOptions.DontRequireReceiver);
