@@ -66,8 +66,6 @@ public class MechSpawner_script : MonoBehaviour
 	
 	public virtual void  Update()
 	{	
-		bool path_yes = true;
-	
 		// Every condition must hold to spawn; the else branches below run only when one of them
 		// fails.
 		if (enemy_amount < Stuff.mechs_onscreen && time_wait_count <= 0 && Stuff.total_enemy_spawns < Stuff.total_enemies && spawnerglobal.ready && !Stuff.mission_complete && mech_spawn < mech_spawn_max)
@@ -91,7 +89,7 @@ public class MechSpawner_script : MonoBehaviour
 			while(true)
 			{
 				path_select = UnityEngine.Random.Range(0, Stuff.mechpath_count);
-		        if (path_occupied[path_select] != path_yes)
+		        if (!path_occupied[path_select])
        			break;
        		}
 

@@ -46,8 +46,6 @@ public class SniperSpawner_script : MonoBehaviour {
     sniper_spawn = 0;
   }
   public virtual void Update(){
-    // Compared against each path flag; a path is picked only when its flag is false.
-    bool occupied = true;
     if (enemy_amount < Stuff.snipers_onscreen && !(time_wait_count > 0) && Stuff.total_enemy_spawns < Stuff.total_enemies && spawnerglobal.ready && !Stuff.mission_complete && sniper_spawn < sniper_spawn_max)
     {
       System.GC.Collect();
@@ -57,8 +55,9 @@ public class SniperSpawner_script : MonoBehaviour {
       while (true)
       {
         path_select = Random.Range(0, path_name.Length);
-        // Range's int upper bound is exclusive, so path_select is 0 to 2.
-        if (path_occupied[path_select] != occupied)
+        // Range's int upper bound is exclusive, so path_select is 0 to 2. A path is picked only
+        // when its flag is false.
+        if (!path_occupied[path_select])
           break;
       }
       enemy_spawned = (GameObject)Object.Instantiate(enemy[enemy_select], spawn_point[path_select].position, Quaternion.identity);
