@@ -38,9 +38,9 @@ public class Daily_Mission_Selector : MonoBehaviour
 	{
 		Stuff.location = Stuff.daily_location_array[mission_ID];
 		
-		string temp_enemy = DM_generator.type_mission[mission_ID];
+		string mission_type = DM_generator.type_mission[mission_ID];
 		
-		switch (temp_enemy)
+		switch (mission_type)
 		{
 		case "WAVE":
 			title_type = Language.Get("MAP_ELIMINATE");

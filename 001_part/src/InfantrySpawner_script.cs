@@ -46,16 +46,16 @@ public class InfantrySpawner_script : MonoBehaviour
 
 	public InfantrySpawner_script()
 	{
-		float num = 0.5f;
+		float shade = 0.5f;
 		enemy = new GameObject[3];
 		spawn_point = new Transform[3];
 		// Casting 0.5f to byte truncates to 0, so each default colour is black with alpha 1 out of
 		// 255.
 		spawn_color = new Color32[3]
 		{
-			new Color32((byte)num, (byte)num, (byte)num, 1),
-			new Color32((byte)num, (byte)num, (byte)num, 1),
-			new Color32((byte)num, (byte)num, (byte)num, 1)
+			new Color32((byte)shade, (byte)shade, (byte)shade, 1),
+			new Color32((byte)shade, (byte)shade, (byte)shade, 1),
+			new Color32((byte)shade, (byte)shade, (byte)shade, 1)
 		};
 		spawn_color_shadow = new bool[3];
 		time_wait = 4f;

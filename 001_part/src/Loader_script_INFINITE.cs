@@ -32,8 +32,8 @@ public partial class Loader_script_INFINITE : MonoBehaviour
 		mission_stats_updated = false;
 		for (int i = 0; i < Extensions.get_length(Stuff.daily_missions); i++)
 		{
-			string text = Stuff.daily_missions[i];
-			if (text == "select")
+			string status = Stuff.daily_missions[i];
+			if (status == "select")
 			{
 				// Buttons are named from 1, so mission index 0 maps to mission_1.
 				mission_button = RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_daily_missions/mission_", i + 1);
@@ -48,7 +48,7 @@ public partial class Loader_script_INFINITE : MonoBehaviour
 				GameObject.Find(mission_button_color_failed).transform.localScale = new Vector2(0f, 0f);
 				GameObject.Find(mission_button_color_success).transform.localScale = new Vector2(0f, 0f);
 			}
-			else if (text == "locked")
+			else if (status == "locked")
 			{
 				mission_button = RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_daily_missions/mission_", i + 1);
 				mission_button_color_locked = RuntimeServices.op_Addition(mission_button, "/color_locked");
@@ -60,7 +60,7 @@ public partial class Loader_script_INFINITE : MonoBehaviour
 				GameObject.Find(mission_button_color_failed).transform.localScale = new Vector2(0f, 0f);
 				GameObject.Find(mission_button_color_success).transform.localScale = new Vector2(0f, 0f);
 			}
-			else if (text == "failed")
+			else if (status == "failed")
 			{
 				mission_button = RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_daily_missions/mission_", i + 1);
 				mission_button_color_locked = RuntimeServices.op_Addition(mission_button, "/color_locked");
@@ -72,7 +72,7 @@ public partial class Loader_script_INFINITE : MonoBehaviour
 				GameObject.Find(mission_button_color_failed).transform.localScale = new Vector2(80f, 80f);
 				GameObject.Find(mission_button_color_success).transform.localScale = new Vector2(0f, 0f);
 			}
-			else if (text == "success")
+			else if (status == "success")
 			{
 				mission_button = RuntimeServices.op_Addition("UI_Root/Camera/Anchor/Window_Root/Panel_daily_missions/mission_", i + 1);
 				mission_button_color_locked = RuntimeServices.op_Addition(mission_button, "/color_locked");
