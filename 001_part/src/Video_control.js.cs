@@ -20,7 +20,7 @@ public class Video_control : MonoBehaviour
     public UILabel no_video_descrip;
     private int memory;
     private int memory_money;
-    private string network_on;
+    private string reachability;
     public Video_control()
     {
     }
@@ -45,8 +45,8 @@ public class Video_control : MonoBehaviour
             TagMan.videos_amount = 5;
         }
         // Turns the reachability enum into its name so it can be compared with "NotReachable".
-        this.network_on = RuntimeServices.op_Addition(string.Empty, Application.internetReachability);
-        if (this.network_on == "NotReachable")
+        this.reachability = RuntimeServices.op_Addition(string.Empty, Application.internetReachability);
+        if (this.reachability == "NotReachable")
         {
             this.group_ON.SetActive(false);
             this.group_OFF.SetActive(true);
