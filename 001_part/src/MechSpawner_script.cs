@@ -30,7 +30,7 @@ public class MechSpawner_script : MonoBehaviour
 	/// </summary>
 	public virtual void  Awake()
 	{
-		spawnerglobal = ((spawner_global)(this).GetComponent(typeof(spawner_global)));
+		spawnerglobal = (spawner_global)GetComponent(typeof(spawner_global));
 		time_wait_count = Stuff.mech_wait_time;
 	}
 	
@@ -66,8 +66,6 @@ public class MechSpawner_script : MonoBehaviour
 	
 	public virtual void  Update()
 	{	
-		bool path_yes = true;
-	
 		// Every condition must hold to spawn; the else branches below run only when one of them
 		// fails.
 		if (enemy_amount < Stuff.mechs_onscreen && time_wait_count <= 0 && Stuff.total_enemy_spawns < Stuff.total_enemies && spawnerglobal.ready && !Stuff.mission_complete && mech_spawn < mech_spawn_max)
@@ -91,15 +89,15 @@ public class MechSpawner_script : MonoBehaviour
 			while(true)
 			{
 				path_select = UnityEngine.Random.Range(0, Stuff.mechpath_count);
-		        if (path_occupied[path_select] != path_yes)
+		        if (!path_occupied[path_select])
        			break;
        		}
 
-			enemy_spawned = ((GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity));
+			enemy_spawned = ((GameObject)UnityEngine.Object.Instantiate(enemy[enemy_select], spawn_point[path_select].position, UnityEngine.Quaternion.identity));
 		
-			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_name = (string)path_name[path_select];
+			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_name = path_name[path_select];
 			((mech_control)(enemy_spawned.transform.Find("mech_setup")).GetComponent(typeof(mech_control))).path_ID = path_select;
-			((mech_lookat)(enemy_spawned.transform.Find("mech_lookat_body")).GetComponent(typeof(mech_lookat))).path_name = (string)path_name[path_select];
+			((mech_lookat)(enemy_spawned.transform.Find("mech_lookat_body")).GetComponent(typeof(mech_lookat))).path_name = path_name[path_select];
 			((mech_lookat)(enemy_spawned.transform.Find("mech_lookat_body")).GetComponent(typeof(mech_lookat))).path_ID = path_select;
 			// Marks the path as taken so the next spawn picks another one.
 			path_occupied[path_select] = true;
