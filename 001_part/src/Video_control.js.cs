@@ -196,8 +196,8 @@ public class Video_control : MonoBehaviour
                 {
                     this.amount_reward = 1;
                 }
-                // The old slot 7 value is saved before it is overwritten, because line 575 reads
-                // it.
+                // The old slot 7 value is saved before it is overwritten, because the slot 10
+                // update below reads it.
                 this.memory = Stuff.mg_bin_array[7];
                 // The gold total and both encoded slots are updated together. Changing only one of
                 // them would make them disagree.
@@ -223,8 +223,8 @@ public class Video_control : MonoBehaviour
                 {
                     this.amount_reward = 75;
                 }
-                // The old slot 4 value is saved before it is overwritten, because line 596 reads
-                // it.
+                // The old slot 4 value is saved before it is overwritten, because the slot 5
+                // update below reads it.
                 this.memory_money = Stuff.mg_bin_array[4];
                 Stuff.mg_player_array[10] = (Stuff.mg_bin_array[5] - 15987) / 7 + this.amount_reward;
                 Stuff.mg_bin_array[4] = ((Stuff.mg_bin_array[5] - 15987) / 7 + this.amount_reward + 1283) * 9;
