@@ -26,8 +26,7 @@ public class mission_end_texture_load : MonoBehaviour
 		// Chooses which backdrop matches the area just played. Each case turns on one backdrop and
 		// turns off the other four, so exactly one shows. An area name outside these five cases,
 		// such as desertbase or snowbase, leaves every backdrop as the scene set it.
-		string location = Stuff.location;
-		switch (location)
+		switch (Stuff.location)
 		{
 		case "airbase":
 			this.airbase.SetActive(true);

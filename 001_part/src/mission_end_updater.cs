@@ -91,10 +91,9 @@ public class mission_end_updater : MonoBehaviour
 		// Adds one to a lifetime counter each time the stats are shown, whether the mission was
 		// won or lost.
 		Stuff.mg_player_array[12]++;
-		string location = Stuff.location;
 		// Only the area title is set here. An area name that is not listed keeps whatever text the
 		// label already had.
-		switch (location)
+		switch (Stuff.location)
 		{
 		case "airbase":
 			this.location.text = Language.Get("STATS_MISSIONS_AIRBASE");
@@ -138,8 +137,7 @@ public class mission_end_updater : MonoBehaviour
 			{
 				// Daily missions pay gold by their slot, from 0 to 6. Any other slot leaves
 				// gold_reward as it was before.
-				int num = Stuff.loaded_mission;
-				switch (num)
+				switch (Stuff.loaded_mission)
 				{
 				case 0:
 					Stuff.gold_reward = 1;
@@ -279,8 +277,7 @@ public class mission_end_updater : MonoBehaviour
 		{
 			if (Stuff.mission_complete && !Stuff.mission_failed)
 			{
-				location = Stuff.location;
-				switch (location)
+				switch (Stuff.location)
 				{
 				case "airbase":
 					// Only indexes below 70 are advanced. loaded_mission + 1 is read, so each
@@ -537,8 +534,7 @@ public class mission_end_updater : MonoBehaviour
 			}
 			else if (!Stuff.mission_complete && Stuff.mission_failed && Stuff.loaded_mission != 1000)
 			{
-				location = Stuff.location;
-				switch (location)
+				switch (Stuff.location)
 				{
 				case "airbase":
 					// A first failure marks the mission failed, yet still opens the next one, and

@@ -195,8 +195,7 @@ public class xp_check : MonoBehaviour
 		if (!custom_dimension_set)
 		{
 			custom_dimension_set = true;
-			var dynamicSwitchValue = Stuff.player_level;
-			switch (dynamicSwitchValue)
+			switch (Stuff.player_level)
 			{
 				case 0:
 				case 1:
