@@ -35,8 +35,8 @@ public class sniper_control : MonoBehaviour
     public virtual void Awake()
     {
         // Looked up in Awake so Init, which can run from Start, already has Health.
-        this.Health = (EnemyDamageReceiver)this.transform.GetComponent(typeof(EnemyDamageReceiver)) as EnemyDamageReceiver;
-        this.sniper_spawner = (SniperSpawner_script)GameObject.Find("_SuperSpawner").GetComponent(typeof(SniperSpawner_script)) as SniperSpawner_script;
+        this.Health = (EnemyDamageReceiver)this.transform.GetComponent(typeof(EnemyDamageReceiver));
+        this.sniper_spawner = (SniperSpawner_script)GameObject.Find("_SuperSpawner").GetComponent(typeof(SniperSpawner_script));
     }
 
     public virtual void Init()
@@ -44,7 +44,7 @@ public class sniper_control : MonoBehaviour
         // The collider and death flags are reset because a spawn can reuse an object that was
         // killed earlier.
         iTween.Init(this.gameObject);
-        ((Component)this).collider.enabled = true;
+        this.collider.enabled = true;
         this.is_dead = false;
         this.headshot = false;
         // The shared factor is clamped to the range 0.5 to 3.
@@ -71,7 +71,7 @@ public class sniper_control : MonoBehaviour
         if (this.headshot && !this.is_dead)
         {
             this.is_dead = true;
-            ((Component)this).collider.enabled = false;
+            this.collider.enabled = false;
             Stuff.level_headshots++;
             Stuff.level_kills++;
             Stuff.level_sniper_kills++;
@@ -80,7 +80,7 @@ public class sniper_control : MonoBehaviour
         else if (this.Health.hitPoints <= 0 && !this.headshot && !this.is_dead)
         {
             this.is_dead = true;
-            ((Component)this).collider.enabled = false;
+            this.collider.enabled = false;
             Stuff.level_kills++;
             Stuff.level_sniper_kills++;
             this.despawn_enemy();

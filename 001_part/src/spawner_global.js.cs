@@ -16,7 +16,7 @@ public class spawner_global : MonoBehaviour
     /// </summary>
     public virtual void Awake()
     {
-        DontDestroyOnLoad(((Component)this).transform.gameObject);
+        DontDestroyOnLoad(this.transform.gameObject);
     }
 
     public virtual void Main()

@@ -26,9 +26,9 @@ public class xp_check : MonoBehaviour
 	{
 		// The child paths must match the menu's hierarchy exactly. If one is missing, Find returns
 		// null and GetComponent throws here.
-		level = (UILabel) ((Component) transform.Find("Label_level")).GetComponent(typeof(UILabel));
-		xp_bar_label = (UILabel) ((Component) transform.Find("Progress_Bar/Label_xp_bar")).GetComponent(typeof(UILabel));
-		slider = (UISlider) ((Component) transform.Find("Progress_Bar")).GetComponent(typeof(UISlider));
+		level = (UILabel) transform.Find("Label_level").GetComponent(typeof(UILabel));
+		xp_bar_label = (UILabel) transform.Find("Progress_Bar/Label_xp_bar").GetComponent(typeof(UILabel));
+		slider = (UISlider) transform.Find("Progress_Bar").GetComponent(typeof(UISlider));
 	}
 
 	public virtual void Start()
@@ -174,18 +174,18 @@ public class xp_check : MonoBehaviour
 			Stuff.player_level = 20;
 		}
 		// Adding the level to string.Empty turns the number into its text form.
-		level.text = (string) RuntimeServices.op_Addition(string.Empty, Stuff.player_level);
+		level.text = RuntimeServices.op_Addition(string.Empty, Stuff.player_level);
 		// This must use the same 1000000 threshold as the level 20 band, or the fraction below
 		// would use values left over from an earlier band.
 		if (Stuff.mg_player_array[0] >= 1000000)
 		{
-			xp_bar_label.text = (string) RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[0]), " TOTAL");
+			xp_bar_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Stuff.mg_player_array[0]), " TOTAL");
 			// The bar shows empty at the top level, not full.
-			slider.sliderValue = (float) 0;
+			slider.sliderValue = 0f;
 		}
 		else
 		{
-			xp_bar_label.text = (string) RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, current_xp), " / "), xp_to_next_level);
+			xp_bar_label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, current_xp), " / "), xp_to_next_level);
 			// The divisor is never zero because every band below the top has a positive width. For
 			// example, 1800 / 3300 gives about 0.545.
 			slider.sliderValue = current_xp / xp_to_next_level;
