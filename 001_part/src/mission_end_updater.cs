@@ -193,8 +193,8 @@ public class mission_end_updater : MonoBehaviour
 			// The bonus is the base payout times the boost factor. The base is the level earnings
 			// plus the mission's cash reward plus a flat 30. For example, 100 + 20 + 30 = 150 at a
 			// boost of 0.1 gives a bonus of 15.
-			this.bonus_money = (float)(Stuff.level_money_earned + Stuff.cash_reward + 30) * this.playersetup.moneyboost_percent;
-			this.bonus_xp = ((float)Stuff.level_xp + (float)Stuff.xp_reward * 0.6f + 50f) * this.playersetup.xp_boost_percent;
+			this.bonus_money = (Stuff.level_money_earned + Stuff.cash_reward + 30) * this.playersetup.moneyboost_percent;
+			this.bonus_xp = (Stuff.level_xp + Stuff.xp_reward * 0.6f + 50f) * this.playersetup.xp_boost_percent;
 			// The shown money and the money added to the save use the same sum, so the label
 			// always equals what is banked. With the numbers above, that is 150 + 15 = 165.
 			this.money.text = string.Empty + (Stuff.level_money_earned + Stuff.cash_reward + 30 + Mathf.RoundToInt(this.bonus_money));
@@ -202,8 +202,8 @@ public class mission_end_updater : MonoBehaviour
 			// XP counts 60% of the mission's xp_reward plus a flat 50. For example, level_xp 100
 			// and xp_reward 50 give 100 + 30 + 50 = 180. At a boost of 0.1 that becomes 180 + 18 =
 			// 198. The label shows the float sum, while add_xp truncates it to int.
-			this.xp.text = string.Empty + ((float)Stuff.level_xp + (float)Stuff.xp_reward * 0.6f + 50f + (float)Mathf.RoundToInt(this.bonus_xp));
-			this.add_xp = (int)((float)Stuff.level_xp + (float)Stuff.xp_reward * 0.6f + 50f + (float)Mathf.RoundToInt(this.bonus_xp));
+			this.xp.text = string.Empty + (Stuff.level_xp + Stuff.xp_reward * 0.6f + 50f + Mathf.RoundToInt(this.bonus_xp));
+			this.add_xp = (int)(Stuff.level_xp + Stuff.xp_reward * 0.6f + 50f + Mathf.RoundToInt(this.bonus_xp));
 		}
 		else if (Stuff.mission_failed)
 		{
@@ -224,10 +224,10 @@ public class mission_end_updater : MonoBehaviour
 				// On failure the money is half of (earnings + 30), using integer division before
 				// the boost. For example, earnings 45 give 75 / 2 = 37. XP is level XP + 50 plus
 				// its boost, and skips the mission's xp_reward.
-				this.bonus_money = (float)((Stuff.level_money_earned + 30) / 2) * this.playersetup.moneyboost_percent;
-				this.bonus_xp = (float)(Stuff.level_xp + 50) * this.playersetup.xp_boost_percent;
-				this.money.text = string.Empty + Mathf.RoundToInt((float)((Stuff.level_money_earned + 30) / 2) + this.bonus_money);
-				this.add_money = Mathf.RoundToInt((float)((Stuff.level_money_earned + 30) / 2) + this.bonus_money);
+				this.bonus_money = ((Stuff.level_money_earned + 30) / 2) * this.playersetup.moneyboost_percent;
+				this.bonus_xp = (Stuff.level_xp + 50) * this.playersetup.xp_boost_percent;
+				this.money.text = string.Empty + Mathf.RoundToInt((Stuff.level_money_earned + 30) / 2 + this.bonus_money);
+				this.add_money = Mathf.RoundToInt((Stuff.level_money_earned + 30) / 2 + this.bonus_money);
 				this.xp.text = string.Empty + (Stuff.level_xp + 50 + Mathf.RoundToInt(this.bonus_xp));
 				this.add_xp = Stuff.level_xp + 50 + Mathf.RoundToInt(this.bonus_xp);
 			}

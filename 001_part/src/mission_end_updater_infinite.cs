@@ -224,7 +224,7 @@ public class mission_end_updater_infinite : MonoBehaviour
                 // float boost is applied.
                 bonus_money = ((Stuff.level_money_earned + 30) / 2) * playersetup.moneyboost_percent;
                 bonus_xp = (Stuff.level_xp + 50) * playersetup.xp_boost_percent;
-                money.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt((float)((Stuff.level_money_earned + 30) / 2))), "+"), playersetup.moneyboost_percent * 100), "%");
+                money.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt((Stuff.level_money_earned + 30) / 2)), "+"), playersetup.moneyboost_percent * 100), "%");
                 money_total.text = RuntimeServices.op_Addition("= ", Mathf.RoundToInt((Stuff.level_money_earned + 30) / 2 + bonus_money));
                 add_money = Mathf.RoundToInt((Stuff.level_money_earned + 30) / 2 + bonus_money);
                 xp.text = RuntimeServices.op_Addition(string.Empty, Mathf.RoundToInt((Stuff.level_xp + 50 + bonus_xp) * 0.75f));
