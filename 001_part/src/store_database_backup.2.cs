@@ -266,8 +266,8 @@ public class switch_store_items : MonoBehaviour
 			this.bank_button_dark.SetActiveRecursively(true);
 			// Every item tab puts the description background at x 165 with size 910 by 620,
 			// leaving room on the left for the item list.
-			this.background.transform.localPosition = new Vector3((float)165, (float)(-72), (float)0);
-			this.background.transform.localScale = new Vector2((float)910, (float)620);
+			this.background.transform.localPosition = new Vector3(165, -72, 0);
+			this.background.transform.localScale = new Vector2(910, 620);
 			this.store_window.SetActiveRecursively(true);
 			this.background_picture.SetActiveRecursively(true);
 			this.Label_title.SetActiveRecursively(true);
@@ -306,8 +306,8 @@ public class switch_store_items : MonoBehaviour
 			this.bank_button.transform.localScale = new Vector3(this.bank_button.transform.localScale.x, 0, this.bank_button.transform.localScale.z);
 			this.bank_button_dark.transform.localScale = new Vector3(this.bank_button_dark.transform.localScale.x, 50, this.bank_button_dark.transform.localScale.z);
 			this.bank_button_dark.SetActiveRecursively(true);
-			this.background.transform.localPosition = new Vector3((float)165, (float)(-72), (float)0);
-			this.background.transform.localScale = new Vector2((float)910, (float)620);
+			this.background.transform.localPosition = new Vector3(165, -72, 0);
+			this.background.transform.localScale = new Vector2(910, 620);
 			this.store_window.SetActiveRecursively(true);
 			this.background_picture.SetActiveRecursively(true);
 			this.Label_title.SetActiveRecursively(true);
@@ -346,8 +346,8 @@ public class switch_store_items : MonoBehaviour
 			this.bank_button.transform.localScale = new Vector3(this.bank_button.transform.localScale.x, 0, this.bank_button.transform.localScale.z);
 			this.bank_button_dark.transform.localScale = new Vector3(this.bank_button_dark.transform.localScale.x, 50, this.bank_button_dark.transform.localScale.z);
 			this.bank_button_dark.SetActiveRecursively(true);
-			this.background.transform.localPosition = new Vector3((float)165, (float)(-72), (float)0);
-			this.background.transform.localScale = new Vector2((float)910, (float)620);
+			this.background.transform.localPosition = new Vector3(165, -72, 0);
+			this.background.transform.localScale = new Vector2(910, 620);
 			this.store_window.SetActiveRecursively(true);
 			this.background_picture.SetActiveRecursively(true);
 			this.Label_title.SetActiveRecursively(true);
@@ -386,8 +386,8 @@ public class switch_store_items : MonoBehaviour
 			this.bank_button.transform.localScale = new Vector3(this.bank_button.transform.localScale.x, 0, this.bank_button.transform.localScale.z);
 			this.bank_button_dark.transform.localScale = new Vector3(this.bank_button_dark.transform.localScale.x, 50, this.bank_button_dark.transform.localScale.z);
 			this.bank_button_dark.SetActiveRecursively(true);
-			this.background.transform.localPosition = new Vector3((float)165, (float)(-72), (float)0);
-			this.background.transform.localScale = new Vector2((float)910, (float)620);
+			this.background.transform.localPosition = new Vector3(165, -72, 0);
+			this.background.transform.localScale = new Vector2(910, 620);
 			this.store_window.SetActiveRecursively(true);
 			this.background_picture.SetActiveRecursively(true);
 			this.Label_title.SetActiveRecursively(true);
@@ -429,8 +429,8 @@ public class switch_store_items : MonoBehaviour
 			this.bank_button_dark.SetActiveRecursively(false);
 			// The bank has no info column, so the description background is shifted left to x 0
 			// and widened from 910 to 1230 to span the whole window.
-			this.background.transform.localPosition = new Vector3((float)0, (float)(-72), (float)0);
-			this.background.transform.localScale = new Vector2((float)1230, (float)620);
+			this.background.transform.localPosition = new Vector3(0, -72, 0);
+			this.background.transform.localScale = new Vector2(1230, 620);
 			this.store_window.SetActiveRecursively(false);
 			this.background_picture.SetActiveRecursively(false);
 			this.Label_title.SetActiveRecursively(false);
