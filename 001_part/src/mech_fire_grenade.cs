@@ -50,10 +50,10 @@ public virtual void Update() {
 	if (ready_to_fire) {
 		// Time.time truncated to whole seconds; in seconds divisible by cadence (every 4th second
 		// at the default 4) Shoot is not called.
-		int coeff = (int)Time.time;
-		float fireRate = coeff % cadence;
-		if (fireRate != 0) {
-			Shoot(coeff);		
+		int whole_seconds = (int)Time.time;
+		float cycle_second = whole_seconds % cadence;
+		if (cycle_second != 0) {
+			Shoot(whole_seconds);		
 		}
 	}
 }

@@ -45,10 +45,10 @@ public virtual void Update() {
 	
 	if (ready_to_fire) {
 		// Whole seconds of Time.time; shots are skipped in every second divisible by cadence.
-		int coeff = (int)Time.time;
-		float fireRate = coeff % cadence;
-		if (fireRate != 0) {
-			Shoot(coeff);		
+		int whole_seconds = (int)Time.time;
+		float cycle_second = whole_seconds % cadence;
+		if (cycle_second != 0) {
+			Shoot(whole_seconds);		
 		}
 	}
 }
