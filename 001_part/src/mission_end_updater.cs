@@ -1,74 +1,51 @@
 using System;
 using UnityEngine;
 
-// Token: 0x020000E7 RID: 231
 [Serializable]
 public class mission_end_updater : MonoBehaviour
 {
-	// Token: 0x0400094E RID: 2382
 	public UILabel location;
 
-	// Token: 0x0400094F RID: 2383
 	public UILabel title;
 
-	// Token: 0x04000950 RID: 2384
 	public UILabel kills_total;
 
-	// Token: 0x04000951 RID: 2385
 	public UILabel soldiers;
 
-	// Token: 0x04000952 RID: 2386
 	public UILabel headshots;
 
-	// Token: 0x04000953 RID: 2387
 	public UILabel snipers;
 
-	// Token: 0x04000954 RID: 2388
 	public UILabel aircraft;
 
-	// Token: 0x04000955 RID: 2389
 	public UILabel tanks;
 
-	// Token: 0x04000956 RID: 2390
 	public UILabel boss;
 
-	// Token: 0x04000957 RID: 2391
 	public UILabel xp;
 
-	// Token: 0x04000958 RID: 2392
 	public UILabel money;
 
-	// Token: 0x04000959 RID: 2393
 	public UILabel gold;
 
-	// Token: 0x0400095A RID: 2394
 	public GameObject gold_icon;
 
-	// Token: 0x0400095B RID: 2395
 	public int memory;
 
-	// Token: 0x0400095C RID: 2396
 	public int memory_money;
 
-	// Token: 0x0400095D RID: 2397
 	public int add_money;
 
-	// Token: 0x0400095E RID: 2398
 	public int add_xp;
 
-	// Token: 0x0400095F RID: 2399
 	public bool did_show_stats;
 
-	// Token: 0x04000960 RID: 2400
 	public player_setup playersetup;
 
-	// Token: 0x04000961 RID: 2401
 	public float bonus_money;
 
-	// Token: 0x04000962 RID: 2402
 	public float bonus_xp;
 
-	// Token: 0x0600091B RID: 2331 RVA: 0x00044E6D File Offset: 0x0004306D
 	public virtual void Start()
 	{
 		// Runs once when the screen starts. ShowStats reads moneyboost_percent and
@@ -77,7 +54,6 @@ public class mission_end_updater : MonoBehaviour
 		this.playersetup = (player_setup)GameObject.Find("INIT").GetComponent(typeof(player_setup));
 	}
 
-	// Token: 0x0600091C RID: 2332 RVA: 0x00044E98 File Offset: 0x00043098
 	public virtual void ShowStats()
 	{
 		// Prefixing string.Empty turns each per-level counter into label text.
