@@ -17,17 +17,17 @@ public class aircraft_control : MonoBehaviour {
 	/// These child paths are relative to this object, and the guns and aim must exist under them.
 	/// </summary>
 	public virtual void Awake() {
-		this.aim = (((object)((aircraft_aim)(((Component)(((Component)(this)).transform).Find("aircraft/spaceship_aim"))).GetComponent(typeof(aircraft_aim))))) as aircraft_aim;
-		this.gun1 = (((object)((aircraft_fire)(((Component)(((Component)(this)).transform).Find("aircraft/spaceship_aim/ES_SpaceShip/gun_shoot1"))).GetComponent(typeof(aircraft_fire))))) as aircraft_fire;
-		this.gun2 = (((object)((aircraft_fire)(((Component)(((Component)(this)).transform).Find("aircraft/spaceship_aim/ES_SpaceShip/gun_shoot2"))).GetComponent(typeof(aircraft_fire))))) as aircraft_fire;
+		this.aim = (aircraft_aim)transform.Find("aircraft/spaceship_aim").GetComponent(typeof(aircraft_aim));
+		this.gun1 = (aircraft_fire)transform.Find("aircraft/spaceship_aim/ES_SpaceShip/gun_shoot1").GetComponent(typeof(aircraft_fire));
+		this.gun2 = (aircraft_fire)transform.Find("aircraft/spaceship_aim/ES_SpaceShip/gun_shoot2").GetComponent(typeof(aircraft_fire));
 		// Only the heavy type, matched by its instantiated clone name, has grenade launchers.
 		// Otherwise the grenade fields stay unset, so ReadyFire repeats the same check.
-		if(((UnityEngine.Object)(this)).name == "aircraft_D(Clone)") {
-			this.grenade1 = (((object)((aircraft_fire_grenade)(((Component)(((Component)(this)).transform).Find("aircraft/spaceship_aim/ES_SpaceShip/grenade1"))).GetComponent(typeof(aircraft_fire_grenade))))) as aircraft_fire_grenade;
-			this.grenade2 = (((object)((aircraft_fire_grenade)(((Component)(((Component)(this)).transform).Find("aircraft/spaceship_aim/ES_SpaceShip/grenade2"))).GetComponent(typeof(aircraft_fire_grenade))))) as aircraft_fire_grenade;
+		if(name == "aircraft_D(Clone)") {
+			this.grenade1 = (aircraft_fire_grenade)transform.Find("aircraft/spaceship_aim/ES_SpaceShip/grenade1").GetComponent(typeof(aircraft_fire_grenade));
+			this.grenade2 = (aircraft_fire_grenade)transform.Find("aircraft/spaceship_aim/ES_SpaceShip/grenade2").GetComponent(typeof(aircraft_fire_grenade));
 		}
 		// iTween must be initialised on this object before FlightPath calls MoveTo.
-		iTween.Init(((Component)(this)).gameObject);
+		iTween.Init(gameObject);
 	}
 	
 	public virtual void Update() {
@@ -47,7 +47,7 @@ public class aircraft_control : MonoBehaviour {
 		this.aim.ready_to_fire = true;
 		this.gun1.ready_to_fire = true;
 		this.gun2.ready_to_fire = true;
-		if(((UnityEngine.Object)(this)).name == "aircraft_D(Clone)") {
+		if(name == "aircraft_D(Clone)") {
 			this.grenade1.ready_to_fire = true;
 			this.grenade2.ready_to_fire = true;
 		}
@@ -57,10 +57,10 @@ public class aircraft_control : MonoBehaviour {
 	public virtual void FlightPath() {
 		// The heavy type takes 17 s plus a 1 s delay, so it fires 18 s after the path starts.
 		// Other types take 10 + 1 = 11 s.
-		if(((UnityEngine.Object)(this)).name == "aircraft_D(Clone)") {
-			iTween.MoveTo(((Component)(this)).gameObject,iTween.Hash(new object[] {"path", iTweenPath.GetPath(this.path_name),"time", 17,"delay", 1,"orienttopath", true,"lookahead", 0.15f,"easetype", iTween.EaseType.easeInOutSine,"oncomplete", "ReadyFire"}));
+		if(name == "aircraft_D(Clone)") {
+			iTween.MoveTo(gameObject,iTween.Hash(new object[] {"path", iTweenPath.GetPath(this.path_name),"time", 17,"delay", 1,"orienttopath", true,"lookahead", 0.15f,"easetype", iTween.EaseType.easeInOutSine,"oncomplete", "ReadyFire"}));
 		} else {
-			iTween.MoveTo(((Component)(this)).gameObject,iTween.Hash(new object[] {"path", iTweenPath.GetPath(this.path_name),"time", 10,"delay", 1,"orienttopath", true,"lookahead", 0.15f,"easetype", iTween.EaseType.easeInOutSine,"oncomplete", "ReadyFire"}));
+			iTween.MoveTo(gameObject,iTween.Hash(new object[] {"path", iTweenPath.GetPath(this.path_name),"time", 10,"delay", 1,"orienttopath", true,"lookahead", 0.15f,"easetype", iTween.EaseType.easeInOutSine,"oncomplete", "ReadyFire"}));
 		}
 		return;
 	}
