@@ -24,15 +24,15 @@ public class buy_yes_gun_gold : MonoBehaviour
 	/// </summary>
 	public virtual void  Start()
 	{
-		if (!(bool) buy_screen_text)
+		if (!buy_screen_text)
 		{
 			buy_screen_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation_gold/Label_text").GetComponent(typeof(UILabel)) as UILabel;
 		}
-		if (!(bool) store_item_title)
+		if (!store_item_title)
 		{
 			store_item_title = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
 		}
-		if (!(bool) database_store)
+		if (!database_store)
 		{
 			database_store = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/UIPanel_store_window/Centered Item Highlight/slider_ray_shoot").GetComponent(typeof(store_database)) as store_database;
 		}

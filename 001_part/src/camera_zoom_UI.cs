@@ -8,7 +8,7 @@ public class camera_zoom_UI : MonoBehaviour
 	public Camera cam;
 	public virtual void  Awake()
 	{
-		cam = ((MonoBehaviour) this).gameObject.camera;
+		cam = gameObject.camera;
 	}
 
 	/// <summary>

@@ -9,7 +9,7 @@ public class current_button_generic : MonoBehaviour
 	{
 		// Uses this GameObject's name as the screen id, so the object name must match the expected
 		// button id.
-		Stuff.current_button = ((MonoBehaviour) this).name;
+		Stuff.current_button = name;
 		Stuff.switched_button = true;
 	}
 }
