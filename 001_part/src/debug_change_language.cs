@@ -27,11 +27,10 @@ public class debug_change_language : MonoBehaviour
 	{
 		int num = 0;
 		string[] languages = Language.GetLanguages();
-		for (int length = ((Array)languages).Length; num < length; num++)
+		for (int length = languages.Length; num < length; num++)
 		{
-			string text = languages[num];
 			// More than 10 languages would overrun the array.
-			language[language_amount] = text;
+			language[language_amount] = languages[num];
 			language_amount++;
 		}
 	}
