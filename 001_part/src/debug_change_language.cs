@@ -25,12 +25,12 @@ public class debug_change_language : MonoBehaviour
 
 	public virtual void Start()
 	{
-		int num = 0;
+		int i = 0;
 		string[] languages = Language.GetLanguages();
-		for (int length = languages.Length; num < length; num++)
+		for (int length = languages.Length; i < length; i++)
 		{
 			// More than 10 languages would overrun the array.
-			language[language_amount] = languages[num];
+			language[language_amount] = languages[i];
 			language_amount++;
 		}
 	}
