@@ -20,9 +20,8 @@ public class checkbox_subtitle : MonoBehaviour
 
 	public virtual void  OnClick()
 	{
-		bool local = true;
 		// An unknown stored value leaves subtitles_on as it was until the first click.
-		if (Stuff.subtitles_on == local)
+		if (Stuff.subtitles_on)
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;

@@ -24,10 +24,9 @@ public class checkbox_subtitle_ingame : MonoBehaviour
 
 	public virtual void  OnClick()
 	{
-		bool local = true;
 		// Writes the same PlayerPrefs key as the menu checkbox, so both checkboxes share one
 		// setting.
-		if (Stuff.subtitles_on == local)
+		if (Stuff.subtitles_on)
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;
