@@ -29,13 +29,11 @@ public class buy_store_item : MonoBehaviour
 		// Find returns null and Start throws.
 		if (!buy_screen_text)
 		{
-			object textComponent = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation/Label_text").GetComponent(typeof(UILabel));
-			buy_screen_text = textComponent as UILabel;
+			buy_screen_text = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_buy_confirmation/Label_text").GetComponent(typeof(UILabel)) as UILabel;
 		}
 		if (!store_item_title)
 		{
-			object titleComponent = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel));
-			store_item_title = titleComponent as UILabel;
+			store_item_title = GameObject.Find("UI_Root/Camera/Anchor/Window_Root/Panel_store/Buttons/Label_title").GetComponent(typeof(UILabel)) as UILabel;
 		}
 		if (!database_store)
 		{
