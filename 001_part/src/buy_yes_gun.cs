@@ -106,17 +106,17 @@ public class buy_yes_gun : MonoBehaviour
 		string selected_item = database_store.selected_item;
 		if (selected_item == "3454370")
 		{
-			string text = Stuff.weapon_store_stock[0];
-			if (text == string.Empty || text == "00")
+			string stock = Stuff.weapon_store_stock[0];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[0] = "8425461";
 				Stuff.weapon_inventory_ammo[0] = 30;
 			}
-			else if (text == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[0] = "2575342";
 			}
-			else if (text == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[0] = "1975653";
 			}
@@ -125,17 +125,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "15143")
 		{
-			string text2 = Stuff.weapon_store_stock[1];
-			if (text2 == string.Empty || text2 == "00")
+			string stock = Stuff.weapon_store_stock[1];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[1] = "8425461";
 				Stuff.weapon_inventory_ammo[1] = 40;
 			}
-			else if (text2 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[1] = "2575342";
 			}
-			else if (text2 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[1] = "1975653";
 			}
@@ -143,17 +143,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "2305986")
 		{
-			string text3 = Stuff.weapon_store_stock[2];
-			if (text3 == string.Empty || text3 == "00")
+			string stock = Stuff.weapon_store_stock[2];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[2] = "8425461";
 				Stuff.weapon_inventory_ammo[2] = 16;
 			}
-			else if (text3 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[2] = "2575342";
 			}
-			else if (text3 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[2] = "1975653";
 			}
@@ -161,17 +161,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "89442")
 		{
-			string text4 = Stuff.weapon_store_stock[3];
-			if (text4 == string.Empty || text4 == "00")
+			string stock = Stuff.weapon_store_stock[3];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[3] = "8425461";
 				Stuff.weapon_inventory_ammo[3] = 60;
 			}
-			else if (text4 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[3] = "2575342";
 			}
-			else if (text4 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[3] = "1975653";
 			}
@@ -179,17 +179,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "973263")
 		{
-			string text5 = Stuff.weapon_store_stock[4];
-			if (text5 == string.Empty || text5 == "00")
+			string stock = Stuff.weapon_store_stock[4];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[4] = "8425461";
 				Stuff.weapon_inventory_ammo[4] = 40;
 			}
-			else if (text5 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[4] = "2575342";
 			}
-			else if (text5 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[4] = "1975653";
 			}
@@ -197,17 +197,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "883156")
 		{
-			string text6 = Stuff.weapon_store_stock[5];
-			if (text6 == string.Empty || text6 == "00")
+			string stock = Stuff.weapon_store_stock[5];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[5] = "8425461";
 				Stuff.weapon_inventory_ammo[5] = 60;
 			}
-			else if (text6 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[5] = "2575342";
 			}
-			else if (text6 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[5] = "1975653";
 			}
@@ -215,17 +215,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "684367754")
 		{
-			string text7 = Stuff.weapon_store_stock[6];
-			if (text7 == string.Empty || text7 == "00")
+			string stock = Stuff.weapon_store_stock[6];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[6] = "8425461";
 				Stuff.weapon_inventory_ammo[6] = 20;
 			}
-			else if (text7 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[6] = "2575342";
 			}
-			else if (text7 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[6] = "1975653";
 			}
@@ -233,17 +233,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "789964")
 		{
-			string text8 = Stuff.weapon_store_stock[7];
-			if (text8 == string.Empty || text8 == "00")
+			string stock = Stuff.weapon_store_stock[7];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[7] = "8425461";
 				Stuff.weapon_inventory_ammo[7] = 40;
 			}
-			else if (text8 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[7] = "2575342";
 			}
-			else if (text8 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[7] = "1975653";
 			}
@@ -251,17 +251,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "4768906")
 		{
-			string text9 = Stuff.weapon_store_stock[8];
-			if (text9 == string.Empty || text9 == "00")
+			string stock = Stuff.weapon_store_stock[8];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[8] = "8425461";
 				Stuff.weapon_inventory_ammo[8] = 120;
 			}
-			else if (text9 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[8] = "2575342";
 			}
-			else if (text9 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[8] = "1975653";
 			}
@@ -269,17 +269,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "53135436")
 		{
-			string text10 = Stuff.weapon_store_stock[9];
-			if (text10 == string.Empty || text10 == "00")
+			string stock = Stuff.weapon_store_stock[9];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[9] = "8425461";
 				Stuff.weapon_inventory_ammo[9] = 100;
 			}
-			else if (text10 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[9] = "2575342";
 			}
-			else if (text10 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[9] = "1975653";
 			}
@@ -287,17 +287,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "54672")
 		{
-			string text11 = Stuff.weapon_store_stock[10];
-			if (text11 == string.Empty || text11 == "00")
+			string stock = Stuff.weapon_store_stock[10];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[10] = "8425461";
 				Stuff.weapon_inventory_ammo[10] = 160;
 			}
-			else if (text11 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[10] = "2575342";
 			}
-			else if (text11 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[10] = "1975653";
 			}
@@ -305,17 +305,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "272308974")
 		{
-			string text12 = Stuff.weapon_store_stock[11];
-			if (text12 == string.Empty || text12 == "00")
+			string stock = Stuff.weapon_store_stock[11];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[11] = "8425461";
 				Stuff.weapon_inventory_ammo[11] = 60;
 			}
-			else if (text12 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[11] = "2575342";
 			}
-			else if (text12 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[11] = "1975653";
 			}
@@ -323,17 +323,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "314297655")
 		{
-			string text13 = Stuff.weapon_store_stock[12];
-			if (text13 == string.Empty || text13 == "00")
+			string stock = Stuff.weapon_store_stock[12];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[12] = "8425461";
 				Stuff.weapon_inventory_ammo[12] = 200;
 			}
-			else if (text13 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[12] = "2575342";
 			}
-			else if (text13 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[12] = "1975653";
 			}
@@ -341,17 +341,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "54758036")
 		{
-			string text14 = Stuff.weapon_store_stock[13];
-			if (text14 == string.Empty || text14 == "00")
+			string stock = Stuff.weapon_store_stock[13];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[13] = "8425461";
 				Stuff.weapon_inventory_ammo[13] = 80;
 			}
-			else if (text14 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[13] = "2575342";
 			}
-			else if (text14 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[13] = "1975653";
 			}
@@ -359,17 +359,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "14865743")
 		{
-			string text15 = Stuff.weapon_store_stock[14];
-			if (text15 == string.Empty || text15 == "00")
+			string stock = Stuff.weapon_store_stock[14];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[14] = "8425461";
 				Stuff.weapon_inventory_ammo[14] = 400;
 			}
-			else if (text15 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[14] = "2575342";
 			}
-			else if (text15 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[14] = "1975653";
 			}
@@ -377,17 +377,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "42348690")
 		{
-			string text16 = Stuff.weapon_store_stock[15];
-			if (text16 == string.Empty || text16 == "00")
+			string stock = Stuff.weapon_store_stock[15];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[15] = "8425461";
 				Stuff.weapon_inventory_ammo[15] = 100;
 			}
-			else if (text16 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[15] = "2575342";
 			}
-			else if (text16 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[15] = "1975653";
 			}
@@ -395,17 +395,17 @@ public class buy_yes_gun : MonoBehaviour
 		}
 		else if (selected_item == "62736354")
 		{
-			string text17 = Stuff.weapon_store_stock[16];
-			if (text17 == string.Empty || text17 == "00")
+			string stock = Stuff.weapon_store_stock[16];
+			if (stock == string.Empty || stock == "00")
 			{
 				Stuff.weapon_store_stock[16] = "8425461";
 				Stuff.weapon_inventory_ammo[16] = 120;
 			}
-			else if (text17 == "8425461")
+			else if (stock == "8425461")
 			{
 				Stuff.weapon_store_stock[16] = "2575342";
 			}
-			else if (text17 == "2575342")
+			else if (stock == "2575342")
 			{
 				Stuff.weapon_store_stock[16] = "1975653";
 			}
