@@ -35,92 +35,92 @@ public class buy_ammo_ingame : MonoBehaviour
 		// No purchase while paused or once unlimited ammo has been used.
 		if (!Stuff.paused && !Stuff.unlimited_ammo_used)
 		{
-			string text = playerweapons.weapons[playerweapons.selectedWeapon].name;
+			string weapon_name = playerweapons.weapons[playerweapons.selectedWeapon].name;
 			// Each gun has three level variants that share one price and clip size; names not
 			// listed leave cost and clip from the previous click unchanged.
-			if (text == "submachinegun_B_L1" || text == "submachinegun_B_L2" || text == "submachinegun_B_L3")
+			if (weapon_name == "submachinegun_B_L1" || weapon_name == "submachinegun_B_L2" || weapon_name == "submachinegun_B_L3")
 			{
 				// This gun's refill costs nothing; ProcessAmmo only lets a zero price through for
 				// names starting with "submach".
 				ammo_cost = 0;
 				ammo_clip = 15;
 			}
-			else if (text == "assault_rifle_C_L1" || text == "assault_rifle_C_L2" || text == "assault_rifle_C_L3")
+			else if (weapon_name == "assault_rifle_C_L1" || weapon_name == "assault_rifle_C_L2" || weapon_name == "assault_rifle_C_L3")
 			{
 				ammo_cost = 25;
 				ammo_clip = 20;
 			}
-			else if (text == "sniper_rifle_A_L1" || text == "sniper_rifle_A_L2" || text == "sniper_rifle_A_L3")
+			else if (weapon_name == "sniper_rifle_A_L1" || weapon_name == "sniper_rifle_A_L2" || weapon_name == "sniper_rifle_A_L3")
 			{
 				ammo_cost = 50;
 				ammo_clip = 8;
 			}
-			else if (text == "assault_rifle_D_L1" || text == "assault_rifle_D_L2" || text == "assault_rifle_D_L3")
+			else if (weapon_name == "assault_rifle_D_L1" || weapon_name == "assault_rifle_D_L2" || weapon_name == "assault_rifle_D_L3")
 			{
 				ammo_cost = 100;
 				ammo_clip = 30;
 			}
-			else if (text == "assault_rifle_F_L1" || text == "assault_rifle_F_L2" || text == "assault_rifle_F_L3")
+			else if (weapon_name == "assault_rifle_F_L1" || weapon_name == "assault_rifle_F_L2" || weapon_name == "assault_rifle_F_L3")
 			{
 				ammo_cost = 150;
 				ammo_clip = 20;
 			}
-			else if (text == "assault_rifle_H_L1" || text == "assault_rifle_H_L2" || text == "assault_rifle_H_L3")
+			else if (weapon_name == "assault_rifle_H_L1" || weapon_name == "assault_rifle_H_L2" || weapon_name == "assault_rifle_H_L3")
 			{
 				ammo_cost = 200;
 				ammo_clip = 30;
 			}
-			else if (text == "sniper_50_L1" || text == "sniper_50_L2" || text == "sniper_50_L3")
+			else if (weapon_name == "sniper_50_L1" || weapon_name == "sniper_50_L2" || weapon_name == "sniper_50_L3")
 			{
 				ammo_cost = 250;
 				ammo_clip = 10;
 			}
-			else if (text == "autoshotgun_A_L1" || text == "autoshotgun_A_L2" || text == "autoshotgun_A_L3")
+			else if (weapon_name == "autoshotgun_A_L1" || weapon_name == "autoshotgun_A_L2" || weapon_name == "autoshotgun_A_L3")
 			{
 				ammo_cost = 350;
 				ammo_clip = 20;
 			}
-			else if (text == "machinegun_heavy_A_L1" || text == "machinegun_heavy_A_L2" || text == "machinegun_heavy_A_L3")
+			else if (weapon_name == "machinegun_heavy_A_L1" || weapon_name == "machinegun_heavy_A_L2" || weapon_name == "machinegun_heavy_A_L3")
 			{
 				ammo_cost = 500;
 				ammo_clip = 60;
 			}
-			else if (text == "railgun_A_L1" || text == "railgun_A_L2" || text == "railgun_A_L3")
+			else if (weapon_name == "railgun_A_L1" || weapon_name == "railgun_A_L2" || weapon_name == "railgun_A_L3")
 			{
 				ammo_cost = 750;
 				ammo_clip = 50;
 			}
-			else if (text == "energy_rifle_A_L1" || text == "energy_rifle_A_L2" || text == "energy_rifle_A_L3")
+			else if (weapon_name == "energy_rifle_A_L1" || weapon_name == "energy_rifle_A_L2" || weapon_name == "energy_rifle_A_L3")
 			{
 				ammo_cost = 1000;
 				ammo_clip = 80;
 			}
-			else if (text == "railgun_sniper_L1" || text == "railgun_sniper_L2" || text == "railgun_sniper_L3")
+			else if (weapon_name == "railgun_sniper_L1" || weapon_name == "railgun_sniper_L2" || weapon_name == "railgun_sniper_L3")
 			{
 				ammo_cost = 1500;
 				ammo_clip = 30;
 			}
-			else if (text == "gatling_A_L1" || text == "gatling_A_L2" || text == "gatling_A_L3")
+			else if (weapon_name == "gatling_A_L1" || weapon_name == "gatling_A_L2" || weapon_name == "gatling_A_L3")
 			{
 				ammo_cost = 2000;
 				ammo_clip = 100;
 			}
-			else if (text == "energy_canon_A_L1" || text == "energy_canon_A_L2" || text == "energy_canon_A_L3")
+			else if (weapon_name == "energy_canon_A_L1" || weapon_name == "energy_canon_A_L2" || weapon_name == "energy_canon_A_L3")
 			{
 				ammo_cost = 3000;
 				ammo_clip = 40;
 			}
-			else if (text == "gatling_B_L1" || text == "gatling_B_L2" || text == "gatling_B_L3")
+			else if (weapon_name == "gatling_B_L1" || weapon_name == "gatling_B_L2" || weapon_name == "gatling_B_L3")
 			{
 				ammo_cost = 4000;
 				ammo_clip = 200;
 			}
-			else if (text == "grenade_launcher_L1" || text == "grenade_launcher_L2" || text == "grenade_launcher_L3")
+			else if (weapon_name == "grenade_launcher_L1" || weapon_name == "grenade_launcher_L2" || weapon_name == "grenade_launcher_L3")
 			{
 				ammo_cost = 5000;
 				ammo_clip = 50;
 			}
-			else if (text == "rocket_rifle_L1" || text == "rocket_rifle_L2" || text == "rocket_rifle_L3")
+			else if (weapon_name == "rocket_rifle_L1" || weapon_name == "rocket_rifle_L2" || weapon_name == "rocket_rifle_L3")
 			{
 				ammo_cost = 6000;
 				ammo_clip = 60;
