@@ -171,7 +171,7 @@ public class anim_player_Sniper_PATH : MonoBehaviour
 	public virtual void Run()
 	{
 		// A body or head at zero hit points blocks all run clips, and so do the crouch clips.
-		if ((!(ex_SpriteAnimation.IsPlaying("crouch_to_stand"))) && (!(ex_SpriteAnimation.IsPlaying("crouch"))) && (!(enemy_damage.hitPoints <= 0)) && (!((double)head_damage.hitPoints <= 0)))
+		if ((!(ex_SpriteAnimation.IsPlaying("crouch_to_stand"))) && (!(ex_SpriteAnimation.IsPlaying("crouch"))) && (!(enemy_damage.hitPoints <= 0)) && (!(head_damage.hitPoints <= 0)))
 		{
 			// The ratio is positive whenever z velocity is nonzero. With x at zero the division
 			// gives infinity, which still counts.

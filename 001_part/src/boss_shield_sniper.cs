@@ -40,7 +40,7 @@ public class boss_shield_sniper : MonoBehaviour
 		body_factor = health_body.hitPoints / body_max;
 		head_factor = health_head.hitPoints / head_max;
 		// Body 80/100 and head 15/60 give 0.8 and 0.25, so 0.25 is used.
-		if ((double)head_factor < (double)body_factor)
+		if (head_factor < body_factor)
 		{
 			use_factor = head_factor;
 		}
