@@ -29,7 +29,7 @@ public class checkbox_music : MonoBehaviour
 			Stuff.volume_music_INT = 0;
 			// A zero scale hides the check mark and 40 shows it. RefreshText uses the same pair of
 			// values.
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			// Stops playback in both branches; the shown code never starts the music again from
 			// here.
 			musicplayer.audio.Stop();
@@ -41,7 +41,7 @@ public class checkbox_music : MonoBehaviour
 			{
 				Stuff.volume_music = 1;
 				Stuff.volume_music_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				musicplayer.audio.Stop();
 				PlayerPrefs.SetInt("volume_music_INT", Stuff.volume_music_INT);
 			}
@@ -55,12 +55,12 @@ public class checkbox_music : MonoBehaviour
 	{
 		if (Stuff.volume_music_INT == 1)
 		{
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 			Stuff.volume_music = 1;
 		}
 		if (Stuff.volume_music_INT == 0)
 		{
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			Stuff.volume_music = 0;
 		}
 	}

@@ -16,12 +16,12 @@ public class checkbox_music_ingame : MonoBehaviour
 		musicplayer = GameObject.Find("MusicPlayer");
 		if (Stuff.volume_music_INT == 1)
 		{
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 			Stuff.volume_music = 1;
 		}
 		if (Stuff.volume_music_INT == 0)
 		{
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			Stuff.volume_music = 0;
 		}
 	}
@@ -32,7 +32,7 @@ public class checkbox_music_ingame : MonoBehaviour
 		{
 			Stuff.volume_music = 0;
 			Stuff.volume_music_INT = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			// Saves on every toggle so the change outlasts the session.
 			musicplayer.audio.Stop();
 			PlayerPrefs.SetInt("volume_music_INT", Stuff.volume_music_INT);
@@ -43,7 +43,7 @@ public class checkbox_music_ingame : MonoBehaviour
 			{
 				Stuff.volume_music = 1;
 				Stuff.volume_music_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				musicplayer.audio.Stop();
 				PlayerPrefs.SetInt("volume_music_INT", Stuff.volume_music_INT);
 			}

@@ -25,7 +25,7 @@ public class checkbox_subtitle : MonoBehaviour
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			PlayerPrefs.SetInt("subtitle_INT", Stuff.subtitle_INT);
 		}
 		else
@@ -34,7 +34,7 @@ public class checkbox_subtitle : MonoBehaviour
 			{
 				Stuff.subtitles_on = true;
 				Stuff.subtitle_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				PlayerPrefs.SetInt("subtitle_INT", Stuff.subtitle_INT);
 			}
 		}
@@ -48,12 +48,12 @@ public class checkbox_subtitle : MonoBehaviour
 		if (Stuff.subtitle_INT == 1)
 		{
 			Stuff.subtitles_on = true;
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 		}
 		if (Stuff.subtitle_INT == 0)
 		{
 			Stuff.subtitles_on = false;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 		}
 	}
 }

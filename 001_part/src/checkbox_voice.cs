@@ -25,7 +25,7 @@ public class checkbox_voice : MonoBehaviour
 		{
 			Stuff.volume_voice = 0;
 			Stuff.volume_voice_INT = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			PlayerPrefs.SetInt("volume_voice_INT", Stuff.volume_voice_INT);
 		}
 		else
@@ -34,7 +34,7 @@ public class checkbox_voice : MonoBehaviour
 			{
 				Stuff.volume_voice = 1;
 				Stuff.volume_voice_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				PlayerPrefs.SetInt("volume_voice_INT", Stuff.volume_voice_INT);
 			}
 		}
@@ -45,12 +45,12 @@ public class checkbox_voice : MonoBehaviour
 		if (Stuff.volume_voice_INT == 1)
 		{
 			Stuff.volume_voice = 1;
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 		}
 		if (Stuff.volume_voice_INT == 0)
 		{
 			Stuff.volume_voice = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 		}
 	}
 }

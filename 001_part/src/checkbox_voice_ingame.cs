@@ -14,12 +14,12 @@ public class checkbox_voice_ingame : MonoBehaviour
 		if (Stuff.volume_voice_INT == 1)
 		{
 			Stuff.volume_voice = 1;
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 		}
 		if (Stuff.volume_voice_INT == 0)
 		{
 			Stuff.volume_voice = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 		}
 	}
 
@@ -30,7 +30,7 @@ public class checkbox_voice_ingame : MonoBehaviour
 		{
 			Stuff.volume_voice = 0;
 			Stuff.volume_voice_INT = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			PlayerPrefs.SetInt("volume_voice_INT", Stuff.volume_voice_INT);
 		}
 		else
@@ -39,7 +39,7 @@ public class checkbox_voice_ingame : MonoBehaviour
 			{
 				Stuff.volume_voice = 1;
 				Stuff.volume_voice_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				PlayerPrefs.SetInt("volume_voice_INT", Stuff.volume_voice_INT);
 			}
 		}

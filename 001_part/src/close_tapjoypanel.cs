@@ -11,6 +11,6 @@ public class close_tapjoypanel : MonoBehaviour
 	/// </summary>
 	public virtual void  OnClick()
 	{
-		tapjoy_panel.transform.localPosition = new Vector3((float) 500, (float) 2000, (float) -20);
+		tapjoy_panel.transform.localPosition = new Vector3(500, 2000, -20);
 	}
 }

@@ -20,6 +20,6 @@ public class current_button_bank : MonoBehaviour
 		Stuff.store_back_button = "Panel_buttons";
 		Stuff.back_button_set = false;
 		// Hides the sale panel by moving it off-screen rather than disabling it.
-		sale_panel.transform.localPosition = new Vector3((float) -850, (float) 2000, (float) -20);
+		sale_panel.transform.localPosition = new Vector3(-850, 2000, -20);
 	}
 }
