@@ -24,7 +24,7 @@ public class barrier_damage_receiver : MonoBehaviour
 	{
 		// Capping at the current health means a hit only lowers health, never below 0. The cast
 		// truncates, so 200 - 5/2 = 197.5 becomes 197.
-		barrierhealth.health = (int)Mathf.Clamp(barrierhealth.health - damage / barrierhealth.damage_divider, 0, (float)barrierhealth.health);
+		barrierhealth.health = (int)Mathf.Clamp(barrierhealth.health - damage / barrierhealth.damage_divider, 0, barrierhealth.health);
 	}
 	
 	public virtual void Main()

@@ -19,8 +19,8 @@ public class ipad_detector_ingame : MonoBehaviour
     /// </summary>
     public virtual void Awake()
     {
-        this.screen_width = (float)Screen.width;
-        this.screen_height = (float)Screen.height;
+        this.screen_width = Screen.width;
+        this.screen_height = Screen.height;
         // For example, 2048x1536 gives 1.33 and 1136x640 gives 1.78.
         this.aspect_ratio = this.screen_width / this.screen_height;
         this.gui_cam = GameObject.Find("NGUI_root/Camera").camera;

@@ -20,8 +20,8 @@ public class ipad_detector_warmap : MonoBehaviour
     /// </summary>
     public virtual void Awake()
     {
-        this.screen_width = (float)Screen.width;
-        this.screen_height = (float)Screen.height;
+        this.screen_width = Screen.width;
+        this.screen_height = Screen.height;
         this.aspect_ratio = this.screen_width / this.screen_height;
     }
 
