@@ -476,10 +476,7 @@ public class level_INIT : MonoBehaviour
 		// kill any remaining agents and enemies
 		if (bomb_run_count >= 1 && all_dead == false)
 		{
-			GameObject[] agents = null;
-			agents = GameObject.FindGameObjectsWithTag("Enemy");
-
-			foreach (GameObject instance in agents)
+			foreach (GameObject instance in GameObject.FindGameObjectsWithTag("Enemy"))
 			{
 				instance.SendMessageUpwards("ApplyDamage", sendArray, SendMessageOptions.DontRequireReceiver);
 			}
@@ -570,10 +567,7 @@ public class level_INIT : MonoBehaviour
 		// again when the sequence resets.
 		if (missle_run_count >= 1 && onscreen_dead == false)
 		{
-			GameObject[] on_screen_agents = null;
-			on_screen_agents = GameObject.FindGameObjectsWithTag("Enemy");
-
-			foreach (GameObject instance in on_screen_agents)
+			foreach (GameObject instance in GameObject.FindGameObjectsWithTag("Enemy"))
 			{
 				instance.SendMessageUpwards("ApplyDamage", sendArray, SendMessageOptions.DontRequireReceiver);
 			}
