@@ -20,13 +20,12 @@ public class checkbox_subtitle : MonoBehaviour
 
 	public virtual void  OnClick()
 	{
-		bool local = true;
 		// An unknown stored value leaves subtitles_on as it was until the first click.
-		if (Stuff.subtitles_on == local)
+		if (Stuff.subtitles_on)
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			PlayerPrefs.SetInt("subtitle_INT", Stuff.subtitle_INT);
 		}
 		else
@@ -35,7 +34,7 @@ public class checkbox_subtitle : MonoBehaviour
 			{
 				Stuff.subtitles_on = true;
 				Stuff.subtitle_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				PlayerPrefs.SetInt("subtitle_INT", Stuff.subtitle_INT);
 			}
 		}
@@ -49,12 +48,12 @@ public class checkbox_subtitle : MonoBehaviour
 		if (Stuff.subtitle_INT == 1)
 		{
 			Stuff.subtitles_on = true;
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 		}
 		if (Stuff.subtitle_INT == 0)
 		{
 			Stuff.subtitles_on = false;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 		}
 	}
 }

@@ -13,25 +13,24 @@ public class checkbox_subtitle_ingame : MonoBehaviour
 		if (Stuff.subtitle_INT == 1 || Stuff.mg_player_array[12] == 0)
 		{
 			Stuff.subtitles_on = true;
-			sprite_on.localScale = new Vector2((float) 40, (float) 40);
+			sprite_on.localScale = new Vector2(40, 40);
 		}
 		else if (Stuff.subtitle_INT == 0)
 		{
 			Stuff.subtitles_on = false;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 		}
 	}
 
 	public virtual void  OnClick()
 	{
-		bool local = true;
 		// Writes the same PlayerPrefs key as the menu checkbox, so both checkboxes share one
 		// setting.
-		if (Stuff.subtitles_on == local)
+		if (Stuff.subtitles_on)
 		{
 			Stuff.subtitles_on = false;
 			Stuff.subtitle_INT = 0;
-			sprite_on.localScale = new Vector2((float) 0, (float) 0);
+			sprite_on.localScale = new Vector2(0, 0);
 			PlayerPrefs.SetInt("subtitle_INT", Stuff.subtitle_INT);
 		}
 		else
@@ -40,7 +39,7 @@ public class checkbox_subtitle_ingame : MonoBehaviour
 			{
 				Stuff.subtitles_on = true;
 				Stuff.subtitle_INT = 1;
-				sprite_on.localScale = new Vector2((float) 40, (float) 40);
+				sprite_on.localScale = new Vector2(40, 40);
 				PlayerPrefs.SetInt("subtitle_INT", Stuff.subtitle_INT);
 			}
 		}
