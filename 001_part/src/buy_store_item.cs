@@ -64,7 +64,7 @@ public class buy_store_item : MonoBehaviour
 			else
 			{
 				buy_screen.SetActiveRecursively(true);
-				buy_screen_text.text = global::Language.Get("STORE_NOTENOUGH");
+				buy_screen_text.text = Language.Get("STORE_NOTENOUGH");
 				buy_screen_price.text = string.Empty;
 				button_buy_yes.SetActiveRecursively(false);
 				button_buy_no.SetActiveRecursively(false);

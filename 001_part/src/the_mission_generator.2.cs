@@ -8,10 +8,10 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour {
         // still pass if the count is already above 3, but these calls do not add to it. This
         // method never resets the count, so once it is past 3 every later call repeats the whole
         // boss setup.
-        if (global::Stuff.player_level >= 2) global::Stuff.boss_mission_count++;
+        if (Stuff.player_level >= 2) Stuff.boss_mission_count++;
         // The test is strictly greater than 3. Starting from a count of 0, the fourth call made at
         // level 2 or above raises it to 4 and is the first to build a boss mission.
-        if (global::Stuff.boss_mission_count > 3) {
+        if (Stuff.boss_mission_count > 3) {
             int i = 0;
             // The bound of 7 covers spots 0 to 6. That keeps the index a single digit, so
             // "location_0" + i yields location_00 through location_06. Every array indexed by i or
@@ -58,7 +58,7 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour {
             // need boss_array to hold at least 8 entries, infantry_array 13, sniper_array 3 and
             // aircraft_array 5. A shorter array throws IndexOutOfRangeException partway through a
             // case, after some fields of the spot were already overwritten.
-            switch (global::Stuff.player_level) {
+            switch (Stuff.player_level) {
                 // Levels 0 to 2 share the first table: 30 enemies in total, three infantry and two
                 // snipers on screen at once, boss_array[0], and no aircraft or vehicles.
                 case 0:
@@ -743,7 +743,7 @@ public partial class The_Mission_Generator : UnityEngine.MonoBehaviour {
                     time_to_next_wave_mission[boss_location] = 16;
                     break;
             }
-            global::Stuff.boss_prefab = boss_prefab;
+            Stuff.boss_prefab = boss_prefab;
         }
     }
 }
